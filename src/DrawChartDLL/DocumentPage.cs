@@ -1,0 +1,46 @@
+using System.Drawing;
+
+namespace DrawChartDLL
+{
+    public class DocumentPage
+    {
+        private Graphics gra;
+        private Image img;
+        private Color backColor;
+        private int startX;
+        private Color boardColor;
+        private float boardWidth;
+
+        /// <summary>
+        /// All drawing goes to this surface, and the caller keeps ownership of it.
+        /// </summary>
+        public DocumentPage(Graphics g)
+        {
+            gra = g;
+        }
+
+        /// <summary>
+        /// boardWidth arrives as an int and is stored as a float for the Pen.
+        /// </summary>
+        public void SetParamter(Image img, Color backColor, int startX, Color boardColor, int boardWidth)
+        {
+            this.img = img;
+            this.backColor = backColor;
+            this.startX = startX;
+            this.boardColor = boardColor;
+            this.boardWidth = boardWidth;
+        }
+
+        public void Draw()
+        {
+            if (img != null)
+            {
+                gra.DrawImage(img, 0, 0, 800, 1160);
+            }
+            gra.FillRectangle(new SolidBrush(backColor), 0, 0, 800, 1600);
+            // Drawn last so the frame sits above the fill. The pen straddles the edge, so a width
+            // of 4 puts 2 pixels on each side of it.
+            gra.DrawRectangle(new Pen(boardColor, boardWidth), startX, 0, 800, 1160);
+        }
+    }
+}
