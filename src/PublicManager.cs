@@ -2,6 +2,8 @@ using System;
 using System.Text;
 using System.Drawing;
 
+namespace DrawChartDLL.PublicMethod
+{
     /// <summary>
     /// 画图公用类
     /// </summary>
@@ -1143,3 +1145,4 @@ using System.Drawing;
         }
 
     }
+}

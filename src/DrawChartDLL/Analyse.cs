@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Data;
 using System.Drawing;
+using DrawChartDLL.PublicMethod;
 
 
 namespace DrawChartDLL
@@ -101,9 +102,9 @@ namespace DrawChartDLL
         {
             // Banner images load from the application's startup folder. Image.FromFile throws if a
             // file is missing, so the object cannot be constructed without all three images.
-            tit1 = Image.FromFile(filePath + "\\tit1.gif");
-            tit2 = Image.FromFile(filePath + "\\tit2.gif");
-            tit3 = Image.FromFile(filePath + "\\tit3.gif");
+            tit1 = Image.FromFile(System.IO.Path.Combine(filePath, "tit1.gif"));
+            tit2 = Image.FromFile(System.IO.Path.Combine(filePath, "tit2.gif"));
+            tit3 = Image.FromFile(System.IO.Path.Combine(filePath, "tit3.gif"));
         }
         /// <summary>
         /// 分析结果
@@ -120,9 +121,9 @@ namespace DrawChartDLL
             this.pen = pen;
             this.font = font;
             this.brush = brush;
-            tit1 = Image.FromFile(filePath + "\\tit1.gif");
-            tit2 = Image.FromFile(filePath + "\\tit2.gif");
-            tit3 = Image.FromFile(filePath + "\\tit3.gif");
+            tit1 = Image.FromFile(System.IO.Path.Combine(filePath, "tit1.gif"));
+            tit2 = Image.FromFile(System.IO.Path.Combine(filePath, "tit2.gif"));
+            tit3 = Image.FromFile(System.IO.Path.Combine(filePath, "tit3.gif"));
         }
         /// <summary>
         ///  设置字体

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
+using DrawChartDLL.PublicMethod;
 
 namespace DrawChartDLL
 {
@@ -39,9 +40,9 @@ namespace DrawChartDLL
         public AnalyseStyle2(Graphics gra)
         {
             this.gra = gra;
-            tit1 = Image.FromFile(filePath + "\\tit1.gif");
-            tit2 = Image.FromFile(filePath + "\\tit2.gif");
-            tit3 = Image.FromFile(filePath + "\\tit3.gif");
+            tit1 = Image.FromFile(System.IO.Path.Combine(filePath, "tit1.gif"));
+            tit2 = Image.FromFile(System.IO.Path.Combine(filePath, "tit2.gif"));
+            tit3 = Image.FromFile(System.IO.Path.Combine(filePath, "tit3.gif"));
         }
 
         /// <summary>

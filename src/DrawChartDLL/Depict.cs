@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using DrawChartDLL.PublicMethod;
 
 
 namespace DrawChartDLL

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using DrawChartDLL.PublicMethod;
 
 namespace DrawChartDLL
 {
@@ -47,10 +48,10 @@ namespace DrawChartDLL
         {
             // Image.FromFile throws if any of these four files is missing from the startup folder,
             // so construction fails before anything is drawn.
-            tit1 = Image.FromFile(filePath + "\\tit1.gif");
-            tit2 = Image.FromFile(filePath + "\\tit2.gif");
-            tit3 = Image.FromFile(filePath + "\\tit3.gif");
-            titSmall = Image.FromFile(filePath + "\\titSmall.gif");
+            tit1 = Image.FromFile(System.IO.Path.Combine(filePath, "tit1.gif"));
+            tit2 = Image.FromFile(System.IO.Path.Combine(filePath, "tit2.gif"));
+            tit3 = Image.FromFile(System.IO.Path.Combine(filePath, "tit3.gif"));
+            titSmall = Image.FromFile(System.IO.Path.Combine(filePath, "titSmall.gif"));
         }
         /// <summary>
         /// The caller keeps ownership of gra, pen, brush and font; this class draws with them but
@@ -69,10 +70,10 @@ namespace DrawChartDLL
             grdLinePen = new Pen(grdLineColor);
             sbJt = new SolidBrush(yzJt);
 
-            tit1 = Image.FromFile(filePath + "\\tit1.gif");
-            tit2 = Image.FromFile(filePath + "\\tit2.gif");
-            tit3 = Image.FromFile(filePath + "\\tit3.gif");
-            titSmall = Image.FromFile(filePath + "\\titSmall.gif");
+            tit1 = Image.FromFile(System.IO.Path.Combine(filePath, "tit1.gif"));
+            tit2 = Image.FromFile(System.IO.Path.Combine(filePath, "tit2.gif"));
+            tit3 = Image.FromFile(System.IO.Path.Combine(filePath, "tit3.gif"));
+            titSmall = Image.FromFile(System.IO.Path.Combine(filePath, "titSmall.gif"));
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
+using DrawChartDLL.PublicMethod;
 
 namespace DrawChartDLL
 {
@@ -165,9 +166,9 @@ namespace DrawChartDLL
         /// </summary>
         public Histogram()
         {
-            tit1 = Image.FromFile(filePath + "\\tit1.gif");
-            tit2 = Image.FromFile(filePath + "\\tit2.gif");
-            tit3 = Image.FromFile(filePath + "\\tit3.gif");
+            tit1 = Image.FromFile(System.IO.Path.Combine(filePath, "tit1.gif"));
+            tit2 = Image.FromFile(System.IO.Path.Combine(filePath, "tit2.gif"));
+            tit3 = Image.FromFile(System.IO.Path.Combine(filePath, "tit3.gif"));
         }
 
         /// <summary>
@@ -185,9 +186,9 @@ namespace DrawChartDLL
 
             TenYearTable = new DataTable();
 
-            tit1 = Image.FromFile(filePath + "\\tit1.gif");
-            tit2 = Image.FromFile(filePath + "\\tit2.gif");
-            tit3 = Image.FromFile(filePath + "\\tit3.gif");
+            tit1 = Image.FromFile(System.IO.Path.Combine(filePath, "tit1.gif"));
+            tit2 = Image.FromFile(System.IO.Path.Combine(filePath, "tit2.gif"));
+            tit3 = Image.FromFile(System.IO.Path.Combine(filePath, "tit3.gif"));
        
         }
 

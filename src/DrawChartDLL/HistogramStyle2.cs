@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using System.Collections;
+using DrawChartDLL.PublicMethod;
 
 namespace DrawChartDLL
 {
@@ -100,9 +101,9 @@ namespace DrawChartDLL
         /// </summary>
         public HistogramStyle2(Graphics gra, Pen pen, Brush brush, Font font)
         {
-            tit1 = Image.FromFile(filePath + "\\tit1.gif");
-            tit2 = Image.FromFile(filePath + "\\tit2.gif");
-            tit3 = Image.FromFile(filePath + "\\tit3.gif");
+            tit1 = Image.FromFile(System.IO.Path.Combine(filePath, "tit1.gif"));
+            tit2 = Image.FromFile(System.IO.Path.Combine(filePath, "tit2.gif"));
+            tit3 = Image.FromFile(System.IO.Path.Combine(filePath, "tit3.gif"));
             this.gra = gra;
             this.pen = pen;
             this.font = font;

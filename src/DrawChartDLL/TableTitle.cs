@@ -2,6 +2,7 @@ using System;
 
 using System.Drawing;
 using System.Windows.Forms;
+using DrawChartDLL.PublicMethod;
 namespace DrawChartDLL
 {
     /// <summary>
@@ -74,9 +75,9 @@ namespace DrawChartDLL
             this.gra = gra;
             // Image.FromFile throws if a gif is missing from the startup directory. The file also
             // stays locked while the Image is alive.
-            tit1 = Image.FromFile(filePath + "\\tit1.gif");
-            tit2 = Image.FromFile(filePath + "\\tit2.gif");
-            tit3 = Image.FromFile(filePath + "\\tit3.gif");
+            tit1 = Image.FromFile(System.IO.Path.Combine(filePath, "tit1.gif"));
+            tit2 = Image.FromFile(System.IO.Path.Combine(filePath, "tit2.gif"));
+            tit3 = Image.FromFile(System.IO.Path.Combine(filePath, "tit3.gif"));
         }
         /// <summary>
         /// The GridEnum argument is not stored. This constructor builds the same state as the
@@ -89,9 +90,9 @@ namespace DrawChartDLL
             this.font = font;
             this.brush = brush;
             grdLinePen = new Pen(grdLineColor);
-            tit1 = Image.FromFile(filePath + "\\tit1.gif");
-            tit2 = Image.FromFile(filePath + "\\tit2.gif");
-            tit3 = Image.FromFile(filePath + "\\tit3.gif");
+            tit1 = Image.FromFile(System.IO.Path.Combine(filePath, "tit1.gif"));
+            tit2 = Image.FromFile(System.IO.Path.Combine(filePath, "tit2.gif"));
+            tit3 = Image.FromFile(System.IO.Path.Combine(filePath, "tit3.gif"));
 
 
            
@@ -105,9 +106,9 @@ namespace DrawChartDLL
             this.brush = brush;
             grdLinePen = new Pen(grdLineColor);
 
-            tit1 = Image.FromFile(filePath + "\\tit1.gif");
-            tit2 = Image.FromFile(filePath + "\\tit2.gif");
-            tit3 = Image.FromFile(filePath + "\\tit3.gif");
+            tit1 = Image.FromFile(System.IO.Path.Combine(filePath, "tit1.gif"));
+            tit2 = Image.FromFile(System.IO.Path.Combine(filePath, "tit2.gif"));
+            tit3 = Image.FromFile(System.IO.Path.Combine(filePath, "tit3.gif"));
         }
 
         /// <summary>

@@ -135,7 +135,7 @@ namespace DrawChartDLL
             gra.FillRectangle(new SolidBrush(color), new RectangleF(40, 0, 740, 80));
 
             //初始化图片操作类
-            Image image = Image.FromFile(Application.StartupPath + "\\Logo.gif");
+            Image image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Logo.gif"));
 
             //添加图片
             gra.DrawImage(image, 50, 5, 70, 70);
@@ -164,7 +164,7 @@ namespace DrawChartDLL
             gra.FillRectangle(new SolidBrush(color), new RectangleF(40, 0, 740, 80));
 
             //初始化图片操作类
-            Image image = Image.FromFile(Application.StartupPath + "\\Logo.gif");
+            Image image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Logo.gif"));
 
             //添加图片
             gra.DrawImage(image, 50, 5, 70, 70);

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 
-namespace WordManager
+namespace DrawChartDLL.PublicMethod
 {
     public class StringCut
     {

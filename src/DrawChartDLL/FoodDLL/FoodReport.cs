@@ -41,9 +41,9 @@ namespace DrawChartDLL.FoodDLL
         public FoodReport()
         {
             grdLinePen = new Pen(grdLineColor);
-            tit1 = Image.FromFile(filePath + "\\tit1.gif");
-            tit2 = Image.FromFile(filePath + "\\tit2.gif");
-            tit3 = Image.FromFile(filePath + "\\tit3.gif");
+            tit1 = Image.FromFile(System.IO.Path.Combine(filePath, "tit1.gif"));
+            tit2 = Image.FromFile(System.IO.Path.Combine(filePath, "tit2.gif"));
+            tit3 = Image.FromFile(System.IO.Path.Combine(filePath, "tit3.gif"));
         }
 
         #region 打印膳食处方
@@ -180,7 +180,7 @@ namespace DrawChartDLL.FoodDLL
             gra.DrawLine(pen, x, height, 765, height);
             // The header box is 750 wide, ending at x = 790, the same right edge as the row lines
             // at wight4.
-            Rectangle recth = new Rectangle(x, height, 750, 30);
+            System.Drawing.Rectangle recth = new System.Drawing.Rectangle(x, height, 750, 30);
             gra.DrawRectangle(pen, recth);
             gra.DrawLine(pen, x + 30, height, 750, height);
 
