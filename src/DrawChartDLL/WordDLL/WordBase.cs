@@ -58,7 +58,8 @@ namespace DrawChartDLL.WordDLL
         /// </summary>
         public void Close()
         {
-            Marshal.ReleaseComObject(wordApp);
+            if (Marshal.IsComObject(wordApp))
+                Marshal.ReleaseComObject(wordApp);
             state = false;
             wordDoc = null;
             wordApp = null;
