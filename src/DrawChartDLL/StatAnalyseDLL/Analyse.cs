@@ -72,10 +72,10 @@ namespace DrawChartDLL.StatAnalyseDLL
             y = 6;
 
             // Every cell is stored as a string, so numbers land in Excel as text; each data row
-            // takes one sheet row starting at row 6.
+            // takes one sheet row starting at row 7, under the header row.
             object[,] values = new object[dt.Rows.Count, columnCount]; //申明一个对象数组
             Excel.Range r1;
-            r1 = excel.GetRange(y, 1, y, columnCount);
+            r1 = excel.GetRange(y + 1, 1, y + 1, columnCount);
 
             for (int i = 0; i < dt.Rows.Count; i++)
             {
@@ -86,7 +86,7 @@ namespace DrawChartDLL.StatAnalyseDLL
                 y++;
             }
 
-            // The block is sized from the header row down to rowCount rows and filled in one
+            // The block is sized from the first data row down to rowCount rows and filled in one
             // Value2 assignment, one interop call instead of one per cell; with zero data rows
             // Resize gets 0 and the call fails.
             r1 = r1.get_Resize(rowCount, columnCount);//重新设置对象所占行数
@@ -109,8 +109,7 @@ namespace DrawChartDLL.StatAnalyseDLL
                 //获得每个单元格行所需比例数
                 strLen = GetFontToLen(colValue);
                 excel.SetFont(y, i, tFont);
-                // Row 6 is both the first row the data block was written into and the header row,
-                // so column names here overwrite the first data row's values.
+                // Row 6 is the header row, just above the data block.
                 excel.SetCellText(y, i, colValue,fon,strLen);
                 // Only the first six columns get a fixed width of 16.5; any further columns keep
                 // the AutoFit width set above.
