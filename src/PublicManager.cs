@@ -560,10 +560,9 @@ namespace DrawChartDLL.PublicMethod
 
 
                 // The single & evaluates both sides, which does no harm here. The tail is flushed
-                // only when the running width is below the limit. If the last character brought
-                // xStr to exactly width, it is neither flushed here nor by the check above, and it
-                // is dropped from the result.
-                if (m == sValue.Length - 1 & xStr < width)
+                // when the running width is within the limit, including a last character that
+                // brings xStr to exactly width.
+                if (m == sValue.Length - 1 & xStr <= width)
                 {
                     result.Add(strValue);
                     xStr = x;
@@ -638,9 +637,9 @@ namespace DrawChartDLL.PublicMethod
                 }
 
 
-                // The tail is flushed only when it is below the limit; a final character that
-                // lands exactly on it is dropped.
-                if (m == sValue.Length - 1 & xStr < height)
+                // The tail is flushed when it is within the limit, also when a final character
+                // lands exactly on it.
+                if (m == sValue.Length - 1 & xStr <= height)
                 {
                     xStr = x;
                     result.Add(strValue);

@@ -447,6 +447,7 @@ namespace DrawChartDLL
                 gra.DrawString(ysfxjg, font2, brush, xh + 2, bgHeight + 40);
                 bgHeight += 20;
             }
+            lineHeight = bgHeight;
             for (int i = 0; i < fenxiInfoTb.Rows.Count; i++)
             {
                 int maxLen = 0;
@@ -720,6 +721,7 @@ namespace DrawChartDLL
             // their first line.
             bgHeight -= 30;
 
+            lineHeight = bgHeight;
             for (int i = 0; i < fenxiInfoTb.Rows.Count; i++)
             {
                 int maxLen = 0;
@@ -975,6 +977,7 @@ namespace DrawChartDLL
                 gra.DrawString(ysfxjg, font2, brush, xh + 2, bgHeight + 40);
                 bgHeight += 20;
             }
+            lineHeight = bgHeight;
             for (int i = 0; i < fenxiInfoTb.Rows.Count; i++)
             {
                 int maxLen = 0;
@@ -1217,6 +1220,7 @@ namespace DrawChartDLL
                 gra.DrawString(ysfxjg, font2, brush, 42, bgHeight + 40);
                 bgHeight += 20;
             }
+            lineHeight = bgHeight;
             for (int i = 0; i < fenxiInfoTb.Rows.Count; i++)
             {
                 int maxLen = 0;
@@ -1586,7 +1590,7 @@ namespace DrawChartDLL
                     #endregion
                     gra.DrawString(tarFXXM, AnalyseTitleFont, Brushes.Black, 70, height + 5);
                     height += 24;
-                    SizeF str = gra.MeasureString(ysfxjg, font, 770, stringFormat);
+                    SizeF str = gra.MeasureString(ysfxjg, AnalyseValueFont, 770, stringFormat);
                     // The line count is rounded up to a whole number. Convert.ToInt32 rounds to
                     // the nearest integer, and the next test adds one whenever that result falls
                     // below the true ratio. For example, a width of 1600 over 770 gives 2.08,
@@ -1640,7 +1644,7 @@ namespace DrawChartDLL
                 gra.DrawImage(tit2, 70, height, tempWidth, 25);
                 gra.DrawString(tarFXXM, AnalyseTitleFont, Brushes.Black, 70, height + 5);
                 height += 30;
-                SizeF str = gra.MeasureString(ysfxjg, font, 770, stringFormat);
+                SizeF str = gra.MeasureString(ysfxjg, AnalyseValueFont, 770, stringFormat);
                 float fA = (float)(System.Convert.ToDecimal(str.Width) / System.Convert.ToDecimal(770));
                 int iA = System.Convert.ToInt32(fA);
                 if (fA > iA) iA = iA + 1;
@@ -1686,7 +1690,7 @@ namespace DrawChartDLL
                     #endregion
                     gra.DrawString(tarFXXM, AnalyseTitleFont, Brushes.Black, 70, height + 5);
                     height += 24;
-                    SizeF str = gra.MeasureString(ysfxjg, font, 770, stringFormat);
+                    SizeF str = gra.MeasureString(ysfxjg, AnalyseValueFont, 770, stringFormat);
                     float fA = (float)(System.Convert.ToDecimal(str.Width) / System.Convert.ToDecimal(770));
                     int iA = System.Convert.ToInt32(fA);
                     if (fA > iA) iA = iA + 1;

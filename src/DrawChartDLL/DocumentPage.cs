@@ -33,11 +33,11 @@ namespace DrawChartDLL
 
         public void Draw()
         {
+            gra.FillRectangle(new SolidBrush(backColor), 0, 0, 800, 1600);
             if (img != null)
             {
                 gra.DrawImage(img, 0, 0, 800, 1160);
             }
-            gra.FillRectangle(new SolidBrush(backColor), 0, 0, 800, 1600);
             // Drawn last so the frame sits above the fill. The pen straddles the edge, so a width
             // of 4 puts 2 pixels on each side of it.
             gra.DrawRectangle(new Pen(boardColor, boardWidth), startX, 0, 800, 1160);

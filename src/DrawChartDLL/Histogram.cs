@@ -465,7 +465,7 @@ namespace DrawChartDLL
                 gra.DrawLine(pen, x, y, x + 10, y);
                 // Labels on the 0.2 and 2 scales have decimals (0.15, 1.5), so they start 5 px
                 // further left.
-                if (this.maxValue == 2f || this.maxValue == 0.2)
+                if (this.maxValue == 2f || this.maxValue == 0.2f)
                 {
                     gra.DrawString(dispaly.ToString().Trim(), font, (Brush)sb, x - 25, y - 5);
                 }
@@ -1560,7 +1560,7 @@ namespace DrawChartDLL
                     if (gxyYouValue >= 60)
                     {
                         line = line + ",比同类人群还要多出"
-                            + strLxbsTag + "倍以上.";
+                            + strLxbsTag + "倍以上";
                     }
                     else
                     {
@@ -1570,8 +1570,8 @@ namespace DrawChartDLL
                 }
                 else
                 {
-                    line = line + "是同类人群是" +
-                    strLxbsTag + "%";
+                    line = line + "是同类人群的" +
+                    ((float)Convert.ToDouble(strLxbsTag) * 100).ToString() + "%";
 
                 }
 
@@ -1628,7 +1628,7 @@ namespace DrawChartDLL
                 {
                     line = "您的糖尿病患病危险性大于60%,比同类人群还要多出"
                                  + multiple
-                                 + "倍以上,您能够达到的理想水平是"
+                                 + "以上,您能够达到的理想水平是"
                                  + strLxTag + "%.";
                 }
 
@@ -1684,7 +1684,7 @@ namespace DrawChartDLL
                     {
                         line = "您的冠心病患病危险性大于40%,比同类人群还要多出"
                                     + multiple
-                                    + "倍以上,您能够达到的理想水平是"
+                                    + "以上,您能够达到的理想水平是"
                                     + strLxTag + "%.";
                     }
 
@@ -1722,7 +1722,7 @@ namespace DrawChartDLL
                     {
                         line = "您的脑卒中患病危险性大于40%,比同类人群还要多出"
                                     + multiple
-                                    + "倍以上,您能够达到的理想水平是"
+                                    + "以上,您能够达到的理想水平是"
                                     + strLxTag + "%.";
                     }
 
@@ -1763,7 +1763,7 @@ namespace DrawChartDLL
                     {
                         line = "您的心脑血管10年发病患病危险性大于60%,比同类人群还要多出"
                                     + multiple
-                                    + "倍以上,您能够达到的理想水平是"
+                                    + "以上,您能够达到的理想水平是"
                                     + strLxTag + "%.";
                     }
 

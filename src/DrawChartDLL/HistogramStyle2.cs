@@ -1320,7 +1320,7 @@ namespace DrawChartDLL
                 {
                     if (gxyYouValue>=60f)
                     {
-                        strResult = strResult + ",比同类人群还要多出" + xxgbbsStr + "倍以上.";
+                        strResult = strResult + ",比同类人群还要多出" + xxgbbsStr + "倍以上";
                     }
                     else
                     {
@@ -1329,7 +1329,7 @@ namespace DrawChartDLL
                 }
                 else
                 {
-                    strResult = strResult + "是同类人群是" + xxgbbsStr + "%";
+                    strResult = strResult + "是同类人群的" + ((float)Convert.ToDouble(xxgbbsStr) * 100).ToString() + "%";
                 }
                 strResult = strResult + ",您能够达到的理想水平是" + wdhlxldnqzStr + "%.";
 
@@ -1386,7 +1386,7 @@ namespace DrawChartDLL
                 string strResult = "您的糖尿病患病危险性是" + gxyValueStr + "%,是同类人群的" + xxgbbsStr2 + ",您能够达到的理想水平是" + wdhlxldnqzStr + "%.";
                 if (tnbYou >= 60f)
                 {
-                    strResult = "您的糖尿病患病危险性大于60%,比同类人群还要多出" + xxgbbsStr2 + "倍以上,您能够达到的理想水平是" + wdhlxldnqzStr + "%.";
+                    strResult = "您的糖尿病患病危险性大于60%,比同类人群还要多出" + xxgbbsStr2 + "以上,您能够达到的理想水平是" + wdhlxldnqzStr + "%.";
                 }
                 System.Collections.IEnumerator ie2 = StringCut.StringCutSize(wordSize, wordSize, strResult);
                 while (ie2.MoveNext())
@@ -1445,7 +1445,7 @@ namespace DrawChartDLL
                     strResult = "您的冠心病患病危险性是" + gxyValueStr + "%,是同类人群的" + xxgbbsStr2 + ",您能够达到的理想水平是" + wdhlxldnqzStr + "%.";
                     if (gxbYou >= 40f)
                     {
-                        strResult = "您的冠心病患病危险性大于40%,比同类人群还要多出" + xxgbbsStr2 + "倍以上,您能够达到的理想水平是" + wdhlxldnqzStr + "%.";
+                        strResult = "您的冠心病患病危险性大于40%,比同类人群还要多出" + xxgbbsStr2 + "以上,您能够达到的理想水平是" + wdhlxldnqzStr + "%.";
                     }
 
                     System.Collections.IEnumerator ie = StringCut.StringCutSize(wordSize, wordSize, strResult);
@@ -1490,7 +1490,7 @@ namespace DrawChartDLL
                     strResult = "您的脑卒中患病危险性是" + gxyValueStr + "%,是同类人群的" + xxgbbsStr2 + ",您能够达到的理想水平是" + wdhlxldnqzStr + "%.";
                     if (nczYou >=40f)
                     {
-                        strResult = "您的脑卒中患病危险性大于40%,比同类人群还要多出" + xxgbbsStr2 + "倍以上,您能够达到的理想水平是" + wdhlxldnqzStr + "%.";
+                        strResult = "您的脑卒中患病危险性大于40%,比同类人群还要多出" + xxgbbsStr2 + "以上,您能够达到的理想水平是" + wdhlxldnqzStr + "%.";
                     }
                     System.Collections.IEnumerator ie = StringCut.StringCutSize(wordSize, wordSize, strResult);
                     while (ie.MoveNext())
@@ -1540,7 +1540,7 @@ namespace DrawChartDLL
                     strResult = "您的心脑血管10年发病危险性是" + gxyValueStr + "%,是同类人群的" + xxgbbsStr2 + ",您能够达到的理想水平是" + wdhlxldnqzStr + "%.";
                     if (tenYearYou >= 60f)
                     {
-                        strResult = "您的心脑血管十年发病患病危险性大于60%,比同类人群还要多出" + xxgbbsStr2 + "倍以上,您能够达到的理想水平是" + wdhlxldnqzStr + "%.";
+                        strResult = "您的心脑血管十年发病患病危险性大于60%,比同类人群还要多出" + xxgbbsStr2 + "以上,您能够达到的理想水平是" + wdhlxldnqzStr + "%.";
                     }
                     System.Collections.IEnumerator ie = StringCut.StringCutSize(wordSize, wordSize, strResult);
                     while (ie.MoveNext())

@@ -54,16 +54,23 @@ public class PageTests
     }
 
     [Fact]
-    public void DocumentPage_fills_the_page_and_frames_it()
+    public void DocumentPage_fills_the_page_shows_its_image_and_frames_it()
     {
-        var page = Page.Draw(g =>
+        Bitmap Background(Image image) => Page.Draw(g =>
         {
             var doc = new DocumentPage(g);
-            doc.SetParamter(null, Color.Beige, 0, Color.Red, 4);
+            doc.SetParamter(image, Color.Beige, 0, Color.Red, 4);
             doc.Draw();
         });
-        Assert.Equal(Color.Beige.ToArgb(), page.GetPixel(400, 600).ToArgb());
-        Assert.Equal(Color.Red.ToArgb(), page.GetPixel(400, 1).ToArgb());
+        var plain = Background(null);
+        Assert.Equal(Color.Beige.ToArgb(), plain.GetPixel(400, 600).ToArgb());
+        Assert.Equal(Color.Red.ToArgb(), plain.GetPixel(400, 1).ToArgb());
+
+        var picture = new Bitmap(8, 8);
+        using (var g = Graphics.FromImage(picture)) g.Clear(Color.Blue);
+        var pictured = Background(picture);
+        Assert.Equal(Color.Blue.ToArgb(), pictured.GetPixel(400, 600).ToArgb());
+        Assert.Equal(Color.Red.ToArgb(), pictured.GetPixel(400, 1).ToArgb());
     }
 
     [Fact]

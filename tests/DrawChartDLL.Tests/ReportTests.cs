@@ -160,6 +160,16 @@ public class ReportTests
         Assert.Equal(0, Page.Ink(one, 0, 0, 800, 300));
         Assert.True(Page.Bottom(two) > Page.Bottom(one) + 20, Page.Bottom(two) + " vs " + Page.Bottom(one));
 
+        // A first row without a title still starts below bgHeight, in every variant.
+        var untitled = Page.Table(AnalysisColumns, "|吸烟是心脑血管疾病的重要危险因素。", "饮酒|长期大量饮酒会升高血压。");
+        var summary = Page.Table(AnalysisColumns, "肥胖|您的体重指数为27.6。");
+        foreach (var draw in new System.Action<Analyse>[] { a => a.DrawYSFX(600, false), a => a.DrawYSFX(600, summary), a => a.DrawYSFXTenYen(600), a => a.DrawOtherYSFX(600) })
+        {
+            var page = Page.Draw(g => draw(new Analyse(g, Black, Brushes.Black, Body) { FenxiInfoTb = untitled, TitleBrush = Brushes.SkyBlue }));
+            Assert.Equal(0, Page.Ink(page, 0, 0, 800, 600));
+            Assert.True(Page.Ink(page, 0, 600, 800, 200) > 300);
+        }
+
         Bitmap Style2(DataTable info) => Page.Draw(g =>
             new AnalyseStyle2(g).DrawYSFxFjStyle2(100, Page.Table(AnalysisColumns, "肥胖|您的体重指数为27.6，属于超重。"), info));
         var advice = Style2(Page.Table(AnalysisColumns, "您需要控制的危险因素包括|血压、血脂", "整体防治建议|合理膳食，适量运动，戒烟限酒，心理平衡。"));

@@ -46,6 +46,16 @@ public class TextTests
     }
 
     [Fact]
+    public void StringCompages_pieces_give_back_the_whole_text()
+    {
+        var font = new Font("宋体", 9f);
+        // The last character lands exactly on the limit.
+        Assert.Equal("abcd", string.Concat(PublicManager.StringCompages("abcd", 0, 4, font).ToArray()));
+        Assert.Equal("abcdefgh", string.Concat(PublicManager.StringCompages("abcdefgh", 0, 4, font).ToArray()));
+        Assert.Equal("一二三", string.Concat(PublicManager.StringCompagesTitle("一二三", font, 0, 0, 3 * font.Height).ToArray()));
+    }
+
+    [Fact]
     public void StringSplit_counts_narrow_characters_and_decodes_utf16_hex()
     {
         Assert.Equal(3, StringSplit.Split("ab中1C"));
