@@ -205,32 +205,19 @@ namespace DrawChartDLL.ExcelDLL
         /// </summary>
         public bool SaveAs(string p_fileName, bool p_ReplaceExistsFileName)
         {
-            bool re_Value = false;
-            if (System.IO.File.Exists(p_fileName) == true)
-            {
-                if (p_ReplaceExistsFileName == true)
-                {
-                    try
-                    {
-                        System.IO.File.Delete(p_fileName);
-                        re_Value = true;
-                    }
-                    catch (Exception ex)
-                    {
-                        string a = ex.Message;
-                    }
-                }
-            }
             try
             {
+                if (p_ReplaceExistsFileName && System.IO.File.Exists(p_fileName))
+                {
+                    System.IO.File.Delete(p_fileName);
+                }
                 workbook.SaveAs(p_fileName);
-                re_Value = true;
+                return true;
             }
             catch
             {
-                re_Value = false;
+                return false;
             }
-            return re_Value;
         }
 
         /// <summary>
