@@ -49,18 +49,13 @@ namespace Word
     public class Documents
     {
         private readonly ApplicationClass app;
-        private readonly List<Document> documents = new List<Document>();
 
         internal Documents(ApplicationClass app) { this.app = app; }
 
-        public int Count => documents.Count;
-
         public Document Add(ref object template, ref object newTemplate, ref object documentType, ref object visible)
         {
-            var document = new Document();
-            documents.Add(document);
-            app.ActiveDocument = document;
-            return document;
+            app.ActiveDocument = new Document();
+            return app.ActiveDocument;
         }
     }
 
@@ -144,46 +139,40 @@ namespace Word
         public Cell Cell(int row, int column) => new Cell(row, column);
     }
 
-    public class Rows
+    /// <summary>
+    /// A 1-based list of rows or columns; Add(ref before) inserts before the given item, or at the
+    /// end when it is not one of them.
+    /// </summary>
+    public class ItemList<T> where T : new()
     {
-        private readonly List<Row> rows = new List<Row>();
+        private readonly List<T> items = new List<T>();
 
-        public int Count => rows.Count;
-        public Row this[int index] => rows[index - 1];
+        public int Count => items.Count;
+        public T this[int index] => items[index - 1];
 
-        public Row Add(ref object beforeRow)
+        public T Add(ref object before)
         {
-            int at = beforeRow is Row before ? rows.IndexOf(before) : rows.Count;
-            var row = new Row();
-            rows.Insert(at < 0 ? rows.Count : at, row);
-            return row;
+            int at = before is T item ? items.IndexOf(item) : -1;
+            var added = new T();
+            items.Insert(at < 0 ? items.Count : at, added);
+            return added;
         }
 
-        internal void Add() => rows.Add(new Row());
+        internal void Add() => items.Add(new T());
+    }
+
+    public class Rows : ItemList<Row>
+    {
     }
 
     public class Row
     {
     }
 
-    public class Columns
+    public class Columns : ItemList<Column>
     {
-        private readonly List<Column> columns = new List<Column>();
-
-        public int Count => columns.Count;
-        public Column this[int index] => columns[index - 1];
         public WdPreferredWidthType PreferredWidthType { get; set; }
         public float PreferredWidth { get; set; }
-
-        public Column Add(ref object beforeColumn)
-        {
-            int at = beforeColumn is Column before ? columns.IndexOf(before) : columns.Count;
-            var column = new Column();
-            columns.Insert(at < 0 ? columns.Count : at, column);
-            return column;
-        }
-
-        internal void Add() => columns.Add(new Column());
     }
 
     public class Column
