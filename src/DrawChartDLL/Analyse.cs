@@ -417,12 +417,12 @@ namespace DrawChartDLL
 
             int fHeight = 15;
             // Here the line spacing is 27 for sections starting above y 700. It becomes 35
-            // whenever the IsIll property is set; the property, not the parameter, is checked.
+            // whenever the isIll parameter is set.
             if (bgHeight < 700)
             {
                 fHeight = 27;
             }
-            if (IsIll)
+            if (isIll)
             {
                 fHeight = 35;
             }
@@ -433,9 +433,9 @@ namespace DrawChartDLL
             int ghaoHeight = bgHeight;
             bool isFont = false;
             int len = 0;
-            // Only the hypertension page with IsIll set draws the summary heading from fjyhInfoTb.
+            // Only the hypertension page with isIll set draws the summary heading from fjyhInfoTb.
             // In that case fjyhInfoTb must have a row.
-            if (PageName == "高血压" & IsIll)
+            if (PageName == "高血压" & isIll)
             {
                 font2 = new Font("楷体", 9);
                 string fxxm = "";
@@ -504,7 +504,7 @@ namespace DrawChartDLL
             if (ghaoHeight > 920)
             {
                 font2 = new Font("楷体", 8);
-                if (!IsIll)
+                if (!isIll)
                 {
                     isFont = true;
                 }
@@ -1298,8 +1298,7 @@ namespace DrawChartDLL
                 }
                 string kongge = "";
                 // The banner width and the trailing space padding both depend on the exact title
-                // length. Length 13 sets no width and keeps the previous row's len. Lengths 15–17
-                // use 140, and lengths of 0 or above 17 add no padding.
+                // length. Lengths 15–17 use 140, and lengths of 0 or above 17 add no padding.
                 switch (tarFXXM.Length)
                 {
                     case 1:
@@ -1339,6 +1338,7 @@ namespace DrawChartDLL
                         kongge = "                              ";
                         break;
                     case 13:
+                        len = 229;
                         kongge = "                               ";
                         break;
                     case 14:
@@ -1391,13 +1391,10 @@ namespace DrawChartDLL
                             {
                                 gra.DrawString(sublen.Current.ToString(), font2, System.Drawing.Brushes.Black, len + 40, lineHeight + 40);
                             }
-                            // On the stroke page, line spacing grows by 5 after every line and is
-                            // never reset. Later lines and later items drift further apart; for
-                            // example, the spacing goes 25, 30, 35 for three lines starting from
-                            // 20.
+                            // On the stroke page every line takes 5 px more.
                             if (PageName == "脑卒中")
                             {
-                                fHeight += 5;
+                                lineHeight += 5;
                             }
                             lineHeight += fHeight;
                             isFirst = false;
@@ -1415,7 +1412,7 @@ namespace DrawChartDLL
                             }
                             if (PageName == "脑卒中")
                             {
-                                fHeight += 5;
+                                lineHeight += 5;
                             }
                         }
                     }
@@ -1482,6 +1479,7 @@ namespace DrawChartDLL
                             {
                                 gra.DrawString(tempstr, font2, brush, x, bgHeight);
                             }
+                            bgHeight += 20;
                         }
                     }
                 }
@@ -1677,10 +1675,11 @@ namespace DrawChartDLL
                         //绘制危险因素
                         gra.DrawString(weixian, AnalyseTitleFont, Brushes.Black, 70, height + 5);
                         height += 24;
-                        // The collected risk-factor text is drawn as one unwrapped string, and the
-                        // cursor advances a single 18-px line whatever its length.
-                        gra.DrawString(weixianyinsu, AnalyseValueFont, Brushes.Black, 40, height);
-                        height += 18;
+                        // The collected risk-factor text wraps at 770 px; the cursor moves down by
+                        // its height, at least one 18-px line.
+                        SizeF collected = gra.MeasureString(weixianyinsu, AnalyseValueFont, 770, stringFormat);
+                        gra.DrawString(weixianyinsu, AnalyseValueFont, Brushes.Black, new RectangleF(40, height, 770, collected.Height), stringFormat);
+                        height += Math.Max(18, System.Convert.ToInt32(collected.Height));
                         //绘制新的标题
                         tempWidth = 100;
                         gra.DrawImage(tit1, 40, height, 35, 22);

@@ -157,6 +157,9 @@ namespace DrawChartDLL
                     }
                 }
             }
+            tNaFontsu1.Dispose();
+            tNaFontsu2.Dispose();
+            drawFormat.Dispose();
         }
     }
 }

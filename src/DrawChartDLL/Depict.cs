@@ -68,10 +68,9 @@ namespace DrawChartDLL
         /// <param name="fenxiInfoTb">报表数据表</param>
         public void DrawZTFZ(int bgHeight, DataTable fenxiInfoTb)
         {
-            // Each call replaces TitleBrush with a new green brush, overriding any brush a caller
-            // set through the property.
+            // Without a brush set through TitleBrush, titles get a green one.
             Color color = Color.FromArgb(100, 193, 154);
-            titleBrush = new SolidBrush(color);
+            if (titleBrush == null) titleBrush = new SolidBrush(color);
             Font titleFont = new Font("楷体", 10, FontStyle.Bold);
             Font contentFont = new Font("楷体", 9);
             int heng = 0;
@@ -247,7 +246,7 @@ namespace DrawChartDLL
         public void DrawZTFZStyle2(int bgHeight, DataTable fenxiInfoTb)
         {
             Color color = Color.FromArgb(100, 193, 154);
-            titleBrush = new SolidBrush(color);
+            if (titleBrush == null) titleBrush = new SolidBrush(color);
             Font titleFont = new Font("楷体", 10, FontStyle.Bold);
             Font contentFont = new Font("楷体", 9);
             int heng = 0;
@@ -985,12 +984,11 @@ namespace DrawChartDLL
                     }
                     heng += 15;
                 }
-                // Page break for the range overload: returns the index of the row that pushed the
-                // cursor past 940 rather than the row after it, so a caller that resumes from this
-                // value redraws that row. A return of 0 means the range [up, down) fit, but it is
-                // indistinguishable from overflowing on row 0.
+                // Page break for the range overload: returns the row after the one that pushed the
+                // cursor past 940, where the next page resumes. A return of 0 means the range
+                // [up, down) fit.
                 if (heng > 940)
-                { return i; }
+                { return i + 1; }
             }
             return 0;
         }
@@ -1005,17 +1003,13 @@ namespace DrawChartDLL
         {
 
             int up = 0;
-            if (list.Count > 0)
+            if (list.Count == 0)
             {
-                // The list holds start rows for each page after the first; list[pageIndex] must
-                // exist whenever the list is non-empty, so pageIndex has to be below list.Count or
-                // ArrayList throws. An empty list means the page starts at row 0.
-                up = Convert.ToInt32(list[pageIndex]);
+                // The list holds each page's start row; an empty list gets the first page's, row 0,
+                // so a later page and a second printing find their own rows.
+                list.Add(0);
             }
-            else
-            {
-                up = 0;
-            }
+            up = Convert.ToInt32(list[pageIndex]);
 
             sbBlue = new SolidBrush(Color.SkyBlue);
             sbBlack = new SolidBrush(Color.Black);

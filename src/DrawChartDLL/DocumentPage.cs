@@ -40,7 +40,9 @@ namespace DrawChartDLL
             }
             // Drawn last so the frame sits above the fill. The pen straddles the edge, so a width
             // of 4 puts 2 pixels on each side of it.
-            gra.DrawRectangle(new Pen(boardColor, boardWidth), startX, 0, 800, 1160);
+            Pen boardPen = new Pen(boardColor, boardWidth);
+            gra.DrawRectangle(boardPen, startX, 0, 800, 1160);
+            boardPen.Dispose();
         }
     }
 }

@@ -179,6 +179,30 @@ public class ReportTests
     }
 
     [Fact]
+    public void Analyse_variants_keep_their_own_spacing_and_banners()
+    {
+        var rows = Page.Table(AnalysisColumns, "吸烟|吸烟是心脑血管疾病的重要危险因素，建议您尽早戒烟，并避免吸二手烟。", "饮酒|长期大量饮酒会升高血压，建议限制饮酒量。");
+        Bitmap Draw(System.Action<Analyse> draw, DataTable info = null, string pageName = "") => Page.Draw(g =>
+            draw(new Analyse(g, Black, Brushes.Black, Body) { FenxiInfoTb = info ?? rows, TitleBrush = Brushes.SkyBlue, PageName = pageName }));
+
+        // DrawTest moves down a line for every line it writes.
+        Assert.True(Page.Bottom(Draw(a => a.DrawTest(300))) > Page.Bottom(Draw(a => a.DrawTest(300), Page.Table(AnalysisColumns, "吸烟|戒烟。"))) + 15);
+        // The isIll argument alone widens the illness spacing.
+        Assert.True(Page.Bottom(Draw(a => a.DrawYSFX(600, true))) > Page.Bottom(Draw(a => a.DrawYSFX(600, false))));
+        // A 13-character title gets its banner too.
+        Assert.Equal(Color.SkyBlue.ToArgb(), Draw(a => a.DrawOtherYSFX(600), Page.Table(AnalysisColumns, "一二三四五六七八九十一二三|建议您尽早戒烟。")).GetPixel(250, 637).ToArgb());
+        // On the stroke page each line takes 5 px more, and no more.
+        var four = Page.Table(AnalysisColumns, "吸烟|建议戒烟。", "饮酒|建议限酒。", "运动|建议运动。", "饮食|建议少盐。");
+        int extra = Page.Bottom(Draw(a => a.DrawOtherYSFX(300), four, "脑卒中")) - Page.Bottom(Draw(a => a.DrawOtherYSFX(300), four));
+        Assert.Equal(3 * 5, extra);
+
+        // The collected risk factors wrap onto more lines when they are long.
+        Bitmap Collected(string factors) => Page.Draw(g => new Analyse(g, Black, Brushes.Black, Body).DrawYSFxFjStyle2(100, null,
+            Page.Table(AnalysisColumns, "您需要控制的危险因素包括|" + factors, "整体防治建议|合理膳食，适量运动。")));
+        Assert.True(Page.Bottom(Collected(string.Concat(System.Linq.Enumerable.Repeat("血压、血脂、血糖、体重、", 12)))) > Page.Bottom(Collected("血压")) + 10);
+    }
+
+    [Fact]
     public void Depict_overall_text_and_interpretation_carry_over_pages()
     {
         Pen pen = Black;
@@ -194,12 +218,19 @@ public class ReportTests
         Page.Draw(g => { var e = Printer(g); stopped = new Depict(g, ref pen, Body, Brushes.Black).DrawIllCureJY(ref e, 100, Interpretation(30), 0, 30); });
         Assert.InRange(stopped, 1, 29);
 
-        var pages = new ArrayList { 0 };
-        var first = Page.Draw(g => { var e = Printer(g); new Depict(g, ref pen, Body, Brushes.Black).DrawIllCureJY(ref e, 100, Interpretation(30), 0, pages); });
+        // A row that alone crosses the page foot still hands on the rest.
+        Page.Draw(g => { var e = Printer(g); stopped = new Depict(g, ref pen, Body, Brushes.Black).DrawIllCureJY(ref e, 930, Interpretation(3), 0, 3); });
+        Assert.Equal(1, stopped);
+
+        var pages = new ArrayList();
+        Bitmap Print(int pageIndex) => Page.Draw(g => { var e = Printer(g); new Depict(g, ref pen, Body, Brushes.Black).DrawIllCureJY(ref e, 100, Interpretation(30), pageIndex, pages); });
+        var first = Print(0);
         Assert.Equal(2, pages.Count);
-        var second = Page.Draw(g => { var e = Printer(g); new Depict(g, ref pen, Body, Brushes.Black).DrawIllCureJY(ref e, 100, Interpretation(30), 1, pages); });
+        var second = Print(1);
         Assert.True(Page.Ink(second, 40, 135, 700, 100) > 500);
         Assert.True(Page.Bottom(first) > 900);
+        // Printing again starts the first page at the first row.
+        Assert.Equal(0, Page.Diff(first, Print(0), 0, 0, 800, 1160));
     }
 
     [Fact]
@@ -211,6 +242,8 @@ public class ReportTests
         Assert.Equal(0, stopped);
         Page.Draw(g => stopped = new WxysfxCs(g).DrawWxysts(100, Interpretation(40)));
         Assert.InRange(stopped, 1, 39);
+        Page.Draw(g => stopped = new WxysfxCs(g).DrawWxysts(995, rows));
+        Assert.Equal(1, stopped);
 
         var compare = Page.Table("Title,Content", "疾病|比较", "说明|", "高血压|您的患病危险性是同类人群的2.07倍。");
         var page = Page.Draw(g => new WxysfxCs(g).DrawFiveIllCompare(100, compare));

@@ -67,6 +67,7 @@ namespace DrawChartDLL.FoodDLL
             Font titleFont = new Font("黑体", 18, FontStyle.Bold);
 
             gra.DrawString("个人合理膳食处方", titleFont, sb, rect1, sf);
+            titleFont.Dispose();
 
             //一、合理膳食原则开始高度
             int height = 80;

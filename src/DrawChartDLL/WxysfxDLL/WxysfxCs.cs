@@ -24,9 +24,9 @@ namespace DrawChartDLL.WxysfxDLL
         #endregion
 
         /// <summary>
-        /// Draws risk factor rows from bgHeight downward and returns the row index at which the
-        /// running height passed 1000, or 0 when every row fit. A caller resumes a new page from
-        /// the returned row.
+        /// Draws risk factor rows from bgHeight downward and returns the index of the row after the
+        /// one at which the running height passed 1000, or 0 when every row fit. A caller resumes a
+        /// new page from the returned row.
         /// </summary>
         public int DrawWxysts(int bgHeight, DataTable fenxiInfoTb)
         {
@@ -177,17 +177,15 @@ namespace DrawChartDLL.WxysfxDLL
                 // 1000 is the usable page bottom; the row that crossed it has already been drawn.
                 if (iCurHeight > 1000)
                 {
-                    return i;
+                    return i + 1;
                 }
             }
-            // 0 is also what a page overflowing on its first row returns, so a caller cannot tell
-            // that case from "all rows fit".
             return 0;
         }
 
         /// <summary>
         /// Same layout as DrawWxysts for the overall assessment, with a single Content column per
-        /// row; returns the overflow row index or 0.
+        /// row; returns the row after the overflow row, or 0.
         /// </summary>
         public int DrawZTFZ(int bgHeight, DataTable fenxiInfoTb)
         {
@@ -300,7 +298,7 @@ namespace DrawChartDLL.WxysfxDLL
                 iCurHeight++;
                 if (iCurHeight > 1000)
                 {
-                    return i;
+                    return i + 1;
                 }
             }
             return 0;
@@ -381,10 +379,10 @@ namespace DrawChartDLL.WxysfxDLL
                 iCurHeight += 4;
 
                 // Unlike the other two methods this has no extra 1-pixel step per row; past 1000
-                // it returns the row index so a new page can continue from there.
+                // it returns the next row's index so a new page can continue from there.
                 if (iCurHeight > 1000)
                 {
-                    return i;
+                    return i + 1;
                 }
             }
             return 0;
