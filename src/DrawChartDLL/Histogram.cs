@@ -1094,8 +1094,8 @@ namespace DrawChartDLL
 
                 gra.DrawString("10年发病危险性对照", ft2, sbRed, 605, grdLength + 30);
 
-                // This test does not catch an empty TenYearTable. With zero rows, Rows[0] throws.
-                if (TenYearTable != null)
+                // An empty TenYearTable, as the constructor leaves it, draws an empty frame.
+                if (TenYearTable != null && TenYearTable.Rows.Count > 0)
                 {
                     youTitle = "您的值";
                     tlrTitle = "同类人群";
@@ -1733,7 +1733,7 @@ namespace DrawChartDLL
             }
             else
             {
-                if (TenYearTable != null)
+                if (TenYearTable != null && TenYearTable.Rows.Count > 0)
                 {
                     strPopleTag = TenYearTable.Rows[0]["POPLE"].ToString().Trim();
                     strLxbsTag = TenYearTable.Rows[0]["LXBS"].ToString().Trim();

@@ -111,8 +111,7 @@ namespace DrawChartDLL
 
             // The title brush starts as the body brush until TitleBrush is set.
             titleBrush = brush;
-            // TenYearTable starts empty but not null, so the ten-year branch in DrawFourChart
-            // reads Rows[0] and throws unless rows are added or the table is set to null.
+            // TenYearTable starts empty but not null; the ten-year chart then draws an empty frame.
             TenYearTable = new DataTable();
         }
 
@@ -574,7 +573,7 @@ namespace DrawChartDLL
                 // to "greater than", and the higher-than-peers text adds "more than ... times".
                 if (youValue2>=60f)
                 {
-                    strValue = "  1.您的" + PageName + "危险性是";
+                    strValue = "  1.您的" + PageName + "危险性大于";
                 }
             }
             else
@@ -914,7 +913,7 @@ namespace DrawChartDLL
                 gra.DrawString("10年发病危险性对照", f3, sbRed, 605f, (float)(grdLength + 30));
                 // The ten-year chart is drawn with data only when neither isGxb nor isNcz is set.
                 // Otherwise an empty frame is drawn, even when TenYearTable holds rows.
-                if (TenYearTable != null && !isGxb && !isNcz)
+                if (TenYearTable != null && TenYearTable.Rows.Count > 0 && !isGxb && !isNcz)
                 {
                     youTitle = "您的值";
                     tlrTitle = "同类人群";
@@ -1003,9 +1002,9 @@ namespace DrawChartDLL
                 // The values raised in this method are the shared YourValue, TLRValue and LSValue
                 // fields. The legend and texts drawn after this call see the raised numbers, not
                 // the raw ones.
-                if (YourValue < 0.09f) YourValue = 0.08f;
+                if (YourValue < 0.08f) YourValue = 0.08f;
                 if (TLRValue < 0.08f) TLRValue = 0.08f;
-                if (LSValue < 0.08f) LSValue = 0.09f;
+                if (LSValue < 0.08f) LSValue = 0.08f;
             }
             if (largest > 1.5 && largest <= 3f)
             {
@@ -1520,7 +1519,7 @@ namespace DrawChartDLL
             else
             {
                 //十年发病危险险
-                if (TenYearTable!=null && !isGxb && !isNcz)
+                if (TenYearTable!=null && TenYearTable.Rows.Count > 0 && !isGxb && !isNcz)
                 {
                     gxyValueStr = TenYearTable.Rows[0]["POPLE"].ToString().Trim();
                     xxgbbsStr = TenYearTable.Rows[0]["LXBS"].ToString().Trim();

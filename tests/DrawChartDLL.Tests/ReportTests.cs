@@ -117,7 +117,21 @@ public class ReportTests
             y = h.DrawChartResult(40, 400);
         });
         Assert.Equal(400 + 15 + 2 * 18 + 8, y);
+
+        // In the default style without ten-year data, a risk below the peers' reads as a percent of theirs.
+        var low = Page.Table(ChartColumns, "5|15.7|8.2|0.32|45");
+        var sentence = Page.Draw(g =>
+        {
+            var h = new Histogram(g, Black, Brushes.Black, Body);
+            h.SetFourChart(low, null, null, null);
+            h.DrawFourChart(100);
+            h.DrawChartResult(40, 400);
+        });
+        Assert.Equal(0, Page.Diff(sentence, LowHypertensionSentence, 0, 412, 800, 17));
     }
+
+    static readonly Bitmap LowHypertensionSentence = Page.Draw(g =>
+        g.DrawString("您的高血压患病危险性是5%,是同类人群的32%,您能够达到的理想水平是8.2%.", new Font("楷体", 8f), Brushes.Black, 40, 415));
 
     [Fact]
     public void HistogramStyle2_draws_the_same_charts_in_its_own_style()
@@ -145,6 +159,15 @@ public class ReportTests
         });
         Assert.True(y > 400 + 15 + 18);
         Assert.True(Page.Ink(page, 40, 415, 700, y - 415) > 1000);
+
+        var sentence = Page.Draw(g =>
+        {
+            var h = new HistogramStyle2(g, Black, Brushes.Black, Body);
+            h.SetFourChart(Page.Table(ChartColumns, "5|15.7|8.2|0.32|45"), null, null, null);
+            h.DrawFourChart(100);
+            h.DrawChartResult(40, 400);
+        });
+        Assert.Equal(0, Page.Diff(sentence, LowHypertensionSentence, 0, 412, 800, 17));
     }
 
     [Fact]
