@@ -1,9 +1,9 @@
 // A plain stand-in for Microsoft Excel, which this machine lacks and which is not rebuilt. It has
 // only the members that ExcelDLL/ExcelAccess and StatAnalyseDLL/Analyse call. The cells of a sheet
 // are kept in memory (Range.Value2 takes one value or an object[,] block), and Workbook.SaveAs
-// writes the sheet as UTF-8 text, one line per row, cells separated by tabs. Resize, AutoFit,
-// merges, fonts, borders, widths and heights are plain values; printing, preview and Visible do
-// nothing visible.
+// writes the sheet as UTF-8 text, one line per row, cells separated by tabs. Resize refuses an
+// empty size as Excel does; AutoFit, merges, fonts, borders, widths and heights are plain values;
+// printing, preview and Visible do nothing visible.
 using System.Collections.Generic;
 using System.Text;
 
@@ -172,6 +172,8 @@ namespace Microsoft.Office.Interop.Excel
         public Range get_Resize(object rowSize, object columnSize)
         {
             int rows = System.Convert.ToInt32(rowSize), columns = System.Convert.ToInt32(columnSize);
+            if (rows < 1 || columns < 1)
+                throw new System.Runtime.InteropServices.COMException("Exception from HRESULT: 0x800A03EC", unchecked((int)0x800A03EC));
             return new Range(sheet, Row, Column, Row + rows - 1, Column + columns - 1);
         }
 

@@ -1,7 +1,8 @@
 // A plain stand-in for Microsoft Word, which this machine lacks and which is not rebuilt. It has
 // only the types, members and enum values that WordDLL/WordBase uses. Text typed at the selection
 // is kept in the active document, tables are recorded with reachable columns, rows and cells,
-// pictures are noted, and Document.SaveAs writes the document's text to the file as UTF-8.
+// pictures are noted, Document.SaveAs writes the document's text to the file as UTF-8, and Quit
+// drops the active document.
 // Cursor moves, fonts, widths, borders, page setup and view flags are plain values or ignored.
 using System.Collections.Generic;
 using System.Text;
@@ -24,6 +25,7 @@ namespace Word
     public enum WdOutlineLevel { wdOutlineLevel5 = 5 }
     public enum WdOrientation { wdOrientPortrait = 0 }
     public enum WdFieldShading { wdFieldShadingWhenSelected = 2 }
+    public enum WdSaveOptions { wdDoNotSaveChanges = 0 }
 
     public class ApplicationClass
     {
@@ -44,6 +46,8 @@ namespace Word
         public ApplicationClass Application => this;
 
         public float CentimetersToPoints(float centimeters) => centimeters * 72f / 2.54f;
+
+        public void Quit(ref object saveChanges, ref object originalFormat, ref object routeDocument) => ActiveDocument = null;
     }
 
     public class Documents
@@ -73,6 +77,10 @@ namespace Word
             ref object insertLineBreaks, ref object allowSubstitutions, ref object lineEnding, ref object addBiDiMarks)
         {
             System.IO.File.WriteAllText((string)fileName, Text.ToString(), Encoding.UTF8);
+        }
+
+        public void Close(ref object saveChanges, ref object originalFormat, ref object routeDocument)
+        {
         }
     }
 
@@ -108,6 +116,7 @@ namespace Word
 
     public class Range
     {
+        public string Text { get; set; }
     }
 
     public class Tables
@@ -191,6 +200,7 @@ namespace Word
 
         public int RowIndex { get; }
         public int ColumnIndex { get; }
+        public Range Range { get; } = new Range();
 
         public void Merge(Cell mergeTo)
         {

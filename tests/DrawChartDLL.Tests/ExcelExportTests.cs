@@ -24,5 +24,14 @@ public class ExcelExportTests
         Assert.Equal("<30\t3\t2\t5", rows[6]);
         Assert.Equal("30-39\t6\t4\t10", rows[7]);
         Assert.Equal(">=70\t1\t0\t1", rows[8]);
+
+        // A query with no rows still gives its header.
+        analyse = new Analyse();
+        analyse.SetDataTable("高血压统计", Page.Table("年龄组,男,女,合计"), "2026-01-01至2026-12-31", "共0人", "");
+        analyse.Save(file, true);
+        analyse.Close();
+        rows = File.ReadAllText(file).Split('\n');
+        File.Delete(file);
+        Assert.Equal("年龄组\t男\t女\t合计", rows[5]);
     }
 }

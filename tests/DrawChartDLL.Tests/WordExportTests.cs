@@ -22,6 +22,18 @@ public class WordExportTests
         foreach (var expected in new[] { "体检统计报告", "统计日期：2026年12月", "名称", "男", "女", "人数", "百分比", "高血压", "12", "25.5%", "糖尿病", "8" })
             Assert.Contains(expected, text);
         Assert.False(word.State);
+
+        // An existing file is kept unless the caller asks to replace it.
+        File.WriteAllText(file, "旧文件");
+        word = new WordAccess();
+        word.Open();
+        word.WriteTitle("体检统计报告");
+        Assert.False(word.SaveAs(file, false));
+        Assert.Equal("旧文件", File.ReadAllText(file));
+        File.Delete(file);
+
+        // A table that cannot be drawn is reported to the caller.
+        Assert.ThrowsAny<System.Exception>(() => word.DrawPhysicsGrid(null, word.NewLine(), 3, 5));
     }
 
     [Fact]

@@ -87,10 +87,13 @@ namespace DrawChartDLL.StatAnalyseDLL
             }
 
             // The block is sized from the first data row down to rowCount rows and filled in one
-            // Value2 assignment, one interop call instead of one per cell; with zero data rows
-            // Resize gets 0 and the call fails.
-            r1 = r1.get_Resize(rowCount, columnCount);//重新设置对象所占行数
-            r1.Value2 = values;    //对象赋值
+            // Value2 assignment, one interop call instead of one per cell; a table with no data
+            // rows has no block to fill.
+            if (rowCount > 0)
+            {
+                r1 = r1.get_Resize(rowCount, columnCount);//重新设置对象所占行数
+                r1.Value2 = values;    //对象赋值
+            }
             r1.EntireColumn.AutoFit();   //自动调整列宽
             // Borders run from row 6 through 6 + rowCount, the header row plus rowCount rows
             // beneath it.
@@ -158,6 +161,11 @@ namespace DrawChartDLL.StatAnalyseDLL
             excel.SetCellStyle(2, 2, ExcelAccess.excelStyle.靠左);
             excel.SetCellStyle(3, 2, ExcelAccess.excelStyle.靠左);
             excel.SetCellStyle(4, 2, ExcelAccess.excelStyle.靠左);
+            title.Dispose();
+            tFont.Dispose();
+            fon.Dispose();
+            tFont2.Dispose();
+            tFont3.Dispose();
              
             #endregion
         }

@@ -52,12 +52,16 @@ namespace DrawChartDLL.WordDLL
             this.state = true;
         }
         /// <summary>
-        /// Only the application object is released here. After this call wordApp and wordDoc are
-        /// null, so any later call on this instance throws NullReferenceException. GC.Collect lets
-        /// the runtime finalise any remaining COM wrappers sooner.
+        /// Closes the document without saving, quits Word and releases it. After this call wordApp
+        /// and wordDoc are null, so any later call on this instance throws NullReferenceException.
+        /// GC.Collect lets the runtime finalise any remaining COM wrappers sooner.
         /// </summary>
         public void Close()
         {
+            object saveChanges = WdSaveOptions.wdDoNotSaveChanges;
+            if (wordDoc != null)
+                wordDoc.Close(ref saveChanges, ref Nothing, ref Nothing);
+            wordApp.Quit(ref saveChanges, ref Nothing, ref Nothing);
             if (Marshal.IsComObject(wordApp))
                 Marshal.ReleaseComObject(wordApp);
             state = false;
@@ -388,6 +392,7 @@ namespace DrawChartDLL.WordDLL
             catch
             {
                 this.Close();
+                throw;
             }
         }
 
@@ -645,7 +650,8 @@ namespace DrawChartDLL.WordDLL
         public void SetGridCellText(int tableInde, int row, int col, string text)
         {
             Table tab = wordDoc.Tables[tableInde];
-            tab.Cell(3, 2).Merge(tab.Cell(3, 3));
+            tab.Cell(row, col).Merge(tab.Cell(row, col + 1));
+            tab.Cell(row, col).Range.Text = text;
         }
         /// <summary>
         /// 插入表格列
@@ -663,8 +669,7 @@ namespace DrawChartDLL.WordDLL
             }
             catch (Exception ex)
             {
-                // The separator is the literal text "rn", not a line break.
-                this.ErrorMsg = ex.Message + "rn" + ex.StackTrace;
+                this.ErrorMsg = ex.Message + "\r\n" + ex.StackTrace;
                 return false;
             }
             this.ErrorMsg = string.Empty;
@@ -688,7 +693,7 @@ namespace DrawChartDLL.WordDLL
             }
             catch (Exception ex)
             {
-                this.ErrorMsg = ex.Message + "rn" + ex.StackTrace;
+                this.ErrorMsg = ex.Message + "\r\n" + ex.StackTrace;
                 return false;
             }
             this.ErrorMsg = string.Empty;
@@ -950,6 +955,10 @@ namespace DrawChartDLL.WordDLL
                     {
                         string a = ex.Message;
                     }
+                }
+                else
+                {
+                    return false;
                 }
             }
             try
