@@ -232,7 +232,7 @@ namespace DrawChartDLL
             // This divider starts 22 units down. It only splits the lower half under the "goal"
             // heading that spans the last two columns.
             gra.DrawLine(pen, 620, grdY + 22, 620, grdY + 65);
-            gra.DrawLine(pen, 480, grdY + 20, 795, grdY + 20);
+            gra.DrawLine(pen, 500, grdY + 20, 825, grdY + 20);
             StringFormat sft = new StringFormat();
             sft.Alignment = StringAlignment.Center;
             grdY += 15;
@@ -625,12 +625,12 @@ namespace DrawChartDLL
             gra.DrawString("性别：", f, Brushes.Black, 245, rectTop - 3);
             gra.DrawLine(pen, 310, rectTop - 4, 310, rectTop + 15);
             gra.DrawLine(pen, 370, rectTop - 5, 370, rectTop + 15);
-            gra.FillRectangle(sb, new RectangleF(370, rectTop - 5, 90, 20));
+            gra.FillRectangle(sb, new RectangleF(371, rectTop - 5, 89, 20));
             gra.DrawString("年龄：", f, Brushes.Black, 395, rectTop - 3);
             gra.DrawLine(pen, 460, rectTop - 4, 460, rectTop + 15);
 
             gra.DrawLine(pen, 540, rectTop - 5, 540, rectTop + 15);
-           gra.FillRectangle(sb, new RectangleF(540, rectTop - 5, 100, 20));
+           gra.FillRectangle(sb, new RectangleF(541, rectTop - 5, 99, 20));
             gra.DrawString("体检编号：", f, Brushes.Black, 555, rectTop - 3);
             gra.DrawLine(pen, 640, rectTop - 4, 640, rectTop + 15);
             
@@ -643,7 +643,7 @@ namespace DrawChartDLL
             gra.DrawString("单位：", f, Brushes.Black, 75, rectTop);
             gra.DrawLine(pen, 130, rectTop - 4, 130, rectTop + 15);
             gra.DrawLine(pen, 540, rectTop - 4, 540, rectTop + 15);
-            gra.FillRectangle(sb, new RectangleF(540, rectTop - 4, 100, 20));
+            gra.FillRectangle(sb, new RectangleF(541, rectTop - 4, 99, 20));
             gra.DrawString("电        话：", f, Brushes.Black, 555, rectTop);
             gra.DrawLine(pen, 640, rectTop - 4, 640, rectTop + 15);
             gra.DrawString(danWei, f1, Brushes.Black, 150, rectTop);
@@ -719,7 +719,7 @@ namespace DrawChartDLL
             {
                 Font f1 = new Font("仿宋体", 10f, FontStyle.Bold);
                 gra.FillRectangle(brush, 440, 95, 130, 20);
-                gra.DrawString("其它危险因素评价", f1, brush, 438, 95);
+                gra.DrawString("其它危险因素评价", f1, Brushes.Black, 438, 95);
                 gra.DrawRectangle(pen, 440, 115, 285, 35);
                 gra.DrawString("其它因素", f1, brush, 460, 130);
                 gra.DrawString("结果", f1, brush, 560, 130);

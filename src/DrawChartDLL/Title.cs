@@ -118,7 +118,7 @@ namespace DrawChartDLL
         public void DrawTitle()
         {
             //绘制标题文本
-            gra.DrawString(TitleName, titleFont, Brushes.Black, r, sf);
+            gra.DrawString(TitleName, titleFont, titleBrush, r, sf);
         }
 
         /// <summary>

@@ -14,6 +14,8 @@ public class PageTests
         Bitmap Plain(string name) => Page.Draw(g => new Title(g, ref pen, Body, Brushes.Black) { TitleName = name }.DrawTitle());
         Assert.Equal(0, Page.Ink(Plain(""), 0, 0, 800, 1160));
         Assert.True(Page.Ink(Plain("个人健康评估报告"), 10, 45, 790, 30) > 200);
+        var red = Page.Draw(g => new Title(g, ref pen, Body, Brushes.Red) { TitleName = "个人健康评估报告" }.DrawTitle());
+        Assert.True(Page.Diff(red, Plain("个人健康评估报告"), 10, 45, 790, 30) > 200);
 
         Bitmap Banner(string line1, string line2) => Page.Draw(g =>
         {
@@ -51,6 +53,10 @@ public class PageTests
             d.DrawBodyRightGrd();
         });
         Assert.True(Page.Ink(defend, 10, 95, 800, 90) > 500);
+        // The right-hand title shows on its coloured band.
+        var coloured = Page.Draw(g => new TableTitle.DrawDefend(g, Black, Brushes.SkyBlue, Body, default(GridEnum)).DrawBodyRightGrd());
+        var band = Page.Draw(g => g.FillRectangle(Brushes.SkyBlue, 440, 95, 130, 20));
+        Assert.True(Page.Diff(coloured, band, 441, 96, 128, 18) > 100);
     }
 
     [Fact]
