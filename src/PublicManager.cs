@@ -996,16 +996,16 @@ namespace DrawChartDLL.PublicMethod
             {
                 if (j == 0)
                 {
-                    // Substring throws when step is greater than the text length.
+                    // A step longer than the text takes the whole text.
+                    if (step > len) step = len;
                     myarr[j] = stext.Substring(0, step);
                     int a = 0;
                     int c = StringSplit.Split(myarr[j]);
                     if (c > 0)
                     {
-                        // When the first piece already covers the whole string, the loop continues
-                        // without setting temp2. It stays 0, so the next slot restarts at the
-                        // beginning of the text.
-                        if (step == len) { continue; }
+                        // When the first piece already covers the whole string, later slots start
+                        // at its end.
+                        if (step == len) { temp2 = len; continue; }
                         // The piece is widened by 0.6 per narrow character, truncated. For
                         // example, 7 narrow characters give (int)4.2 = 4 extra.
                         a = (int)(c * 0.6);
@@ -1041,8 +1041,7 @@ namespace DrawChartDLL.PublicMethod
                     if (c > 0)
                     {
                         // When the widened piece would run past the end of the text, the whole
-                        // rest is taken. temp2 still advances by size plus the adjusted b below,
-                        // which can push it past len, and a later slot would then throw.
+                        // rest is taken, and temp2 stops at len below.
                         if ((len - temp2) < size + b)
                         {
                             b = size + b - (len - temp2);
@@ -1068,7 +1067,7 @@ namespace DrawChartDLL.PublicMethod
 
 
                     }
-                    temp2 += size + b;
+                    temp2 = Math.Min(len, temp2 + size + b);
                 }
 
             }

@@ -66,10 +66,8 @@ namespace DrawChartDLL.PublicMethod
                         strTemp = "";//将当前要放的字符串设为空
                     }
                 }
-                // The check is made before the character is added, so a line can reach length + 1
-                // units. For example, with length 10, a line at 10 still accepts one more Chinese
-                // character and ends at 11.
-                if (TempLen <= length)//是否能够在一行里面放的下
+                // A line that has reached length takes no more characters.
+                if (TempLen < length)//是否能够在一行里面放的下
                 {
                     if (Char.IsDigit(chars[i]) || Char.IsLower(chars[i]) ||
                        Char.IsSurrogate(chars[i]) || 
@@ -339,9 +337,8 @@ namespace DrawChartDLL.PublicMethod
    
 
         /// <summary>
-        /// Adds 0.2 for a space instead of 0.5. There is also no check for an empty buffer before
-        /// flushing, so the first pass always adds an empty leading entry and sets count to 1. From
-        /// then on the size limit applies to every line.
+        /// Adds 0.2 for a space instead of 0.5. The first line uses the length limit, and every
+        /// later line uses size.
         /// </summary>
         public static IEnumerator StringCutSizeTest(int length, int size, string Str)
         {
@@ -359,6 +356,7 @@ namespace DrawChartDLL.PublicMethod
                 {
                     if (TempLen == 0.0M)//是否是一行的第一个字符
                     {
+                        if (strTemp != "")
                         {
                             count++;
                             al.Add(strTemp);//添加上一行
@@ -404,6 +402,7 @@ namespace DrawChartDLL.PublicMethod
                 {
                     if (TempLen == 0.0M)//是否是一行的第一个字符
                     {
+                        if (strTemp != "")
                         {
                             count++;
                             al.Add(strTemp);//添加上一行

@@ -34,6 +34,10 @@ public class TextTests
         // counted for plain pieces and not needed stay null.
         Assert.Equal(new[] { "1234567890", null, null }, PublicManager.GetArrayByString("1234567890", 4, 4));
         Assert.Equal(new[] { "一二三", "四五六", "七" }, PublicManager.GetArrayByString2("一二三四五六七", 3));
+        // GetArrayByStr keeps every character once, whatever the step and the narrow characters.
+        Assert.Equal(new[] { "一二三", "" }, PublicManager.GetArrayByStr("一二三", 2, 5));
+        Assert.Equal("ab一二", string.Concat(PublicManager.GetArrayByStr("ab一二", 2, 4)));
+        Assert.Equal("一二三四五六七八九十abcdefghijk", string.Concat(PublicManager.GetArrayByStr("一二三四五六七八九十abcdefghijk", 10, 10)));
     }
 
     [Fact]
@@ -43,6 +47,8 @@ public class TextTests
         // Latin letters and digits count half a unit.
         Assert.Equal(new[] { "abcde", "f一二" }, Lines(StringCut.StringCutSize(2, 2, "abcdef一二")));
         Assert.Equal(new[] { "" }, Lines(StringCut.StringCutSize(5, 5, "")));
+        // A line that has reached the limit takes no more.
+        Assert.Equal(new[] { "一二三", "四五六", "七" }, Lines(StringCut.StringCutLength(3, "一二三四五六七")));
     }
 
     [Fact]
@@ -63,13 +69,15 @@ public class TextTests
     }
 
     [Fact]
-    public void Birthday_and_age_convert_by_calendar_year()
+    public void Birthday_and_age_convert_by_full_years()
     {
         var bf = new BirAndAgeBF();
         int year = DateTime.Now.Year;
-        Assert.Equal(year - 1980, bf.BirToAge(new DateTime(1980, 12, 31)));
+        DateTime today = DateTime.Today, tomorrow = today.AddDays(1);
+        Assert.Equal(30, bf.BirToAge(today.AddYears(-30)));
+        Assert.Equal(29, bf.BirToAge(tomorrow.AddYears(-30)));
         Assert.Equal(new DateTime(year - 30, 1, 1), bf.AgeToBir(30));
-        Assert.Equal((year - 1980).ToString(), bf.BirToAge("1980-05-01"));
+        Assert.Equal("29", bf.BirToAge(tomorrow.AddYears(-30).ToString("yyyy-MM-dd")));
         Assert.Throws<FormatException>(() => bf.BirToAge("不是日期"));
     }
 }

@@ -17,9 +17,9 @@ namespace DrawChartDLL.PublicMethod
             DateTime today = DateTime.Now;
             int year = today.Year;
             int birYear = birthday.Year;
-            // Only calendar years are compared, so someone born in December 2000 counts as 24 on 1
-            // January 2024, before the birthday.
+            // The year difference, less one while this year's birthday is still to come.
             int nowAge = year - birYear;
+            if (birthday.AddYears(nowAge) > today) nowAge--;
             return nowAge;
         }
 
@@ -52,6 +52,7 @@ namespace DrawChartDLL.PublicMethod
             // text it cannot parse.
             int birYear = Convert.ToDateTime(birthday).Year;
             int nowAge = year - birYear;
+            if (Convert.ToDateTime(birthday).AddYears(nowAge) > today) nowAge--;
             return nowAge.ToString();
         }
     }
