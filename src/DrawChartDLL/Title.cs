@@ -132,7 +132,8 @@ namespace DrawChartDLL
 
             // The banner spans x 40 to 780 and y 0 to 80, the same band the tables below use, so
             // page content starts under y 80.
-            gra.FillRectangle(new SolidBrush(color), new RectangleF(40, 0, 740, 80));
+            SolidBrush banner = new SolidBrush(color);
+            gra.FillRectangle(banner, new RectangleF(40, 0, 740, 80));
 
             //初始化图片操作类
             Image image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Logo.gif"));
@@ -150,6 +151,10 @@ namespace DrawChartDLL
             // The 5-pixel black rule at y 80 closes the banner; content drawn by the caller should
             // start below it.
             gra.DrawLine(p1, 40, 80, 780, 80);
+            banner.Dispose();
+            image.Dispose();
+            f2.Dispose();
+            p1.Dispose();
         }
 
         /// <summary>
@@ -161,7 +166,8 @@ namespace DrawChartDLL
             //----------------------主题栏------------------
             Color color = Color.FromArgb(93, 144, 70);
 
-            gra.FillRectangle(new SolidBrush(color), new RectangleF(40, 0, 740, 80));
+            SolidBrush banner = new SolidBrush(color);
+            gra.FillRectangle(banner, new RectangleF(40, 0, 740, 80));
 
             //初始化图片操作类
             Image image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Logo.gif"));
@@ -178,6 +184,10 @@ namespace DrawChartDLL
             gra.DrawString(tit2, f2, Brushes.White, r2, sf);
             Pen p1 = new Pen(Color.Black, 5);
             gra.DrawLine(p1, 40, 80, 780, 80);
+            banner.Dispose();
+            image.Dispose();
+            f2.Dispose();
+            p1.Dispose();
         }
         #endregion
     }  
