@@ -46,14 +46,9 @@ namespace DrawChartDLL.PublicMethod
         /// <returns></returns>
         public string BirToAge(string birthday)
         {
-            DateTime today = DateTime.Now;
-            int year = today.Year;
             // Convert.ToDateTime parses with the current culture and throws FormatException on
             // text it cannot parse.
-            int birYear = Convert.ToDateTime(birthday).Year;
-            int nowAge = year - birYear;
-            if (Convert.ToDateTime(birthday).AddYears(nowAge) > today) nowAge--;
-            return nowAge.ToString();
+            return BirToAge(Convert.ToDateTime(birthday)).ToString();
         }
     }
 }
