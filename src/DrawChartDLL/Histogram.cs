@@ -303,8 +303,8 @@ namespace DrawChartDLL
             }
 
 
-            float max = (float)System.Math.Max(tintYourValue, tintTLRValue);
-            float max1 = (float)System.Math.Max(max, tintLSValue);
+            float max = System.Math.Max(tintYourValue, tintTLRValue);
+            float max1 = System.Math.Max(max, tintLSValue);
 
             // Each band sets maxValue, step and pace with pace = step / 5. Each pace is 8 px, so
             // each step is 40 px. Values that are zero or negative fall into this first band.
@@ -1168,8 +1168,8 @@ namespace DrawChartDLL
                 LSValue = 90;
             }
 
-            float max = (float)System.Math.Max(YourValue, TLRValue);
-            float max1 = (float)System.Math.Max(max, LSValue);
+            float max = System.Math.Max(YourValue, TLRValue);
+            float max1 = System.Math.Max(max, LSValue);
 
             if (max1 <= 0.15)
             {
@@ -1611,7 +1611,7 @@ namespace DrawChartDLL
                 else
                 {
                     float baifenbi = (float)Convert.ToDouble(strLxbsTag);
-                    baifenbi = (float)baifenbi * 100;
+                    baifenbi = baifenbi * 100;
 
                     multiple = baifenbi.ToString() + "%";
                 }
@@ -1666,7 +1666,7 @@ namespace DrawChartDLL
                     else
                     {
                         float baifenbi = (float)Convert.ToDouble(strLxbsTag);
-                        baifenbi = (float)baifenbi * 100;
+                        baifenbi = baifenbi * 100;
 
                         multiple = baifenbi.ToString() + "%";
                     }
@@ -1706,7 +1706,7 @@ namespace DrawChartDLL
                     else
                     {
                         float baifenbi = (float)Convert.ToDouble(strLxbsTag);
-                        baifenbi = (float)baifenbi * 100;
+                        baifenbi = baifenbi * 100;
 
                         multiple = baifenbi.ToString() + "%";
                     }
@@ -1747,7 +1747,7 @@ namespace DrawChartDLL
                     else
                     {
                         float baifenbi = (float)Convert.ToDouble(strLxbsTag);
-                        baifenbi = (float)baifenbi * 100;
+                        baifenbi = baifenbi * 100;
 
                         multiple = baifenbi.ToString() + "%";
                     }

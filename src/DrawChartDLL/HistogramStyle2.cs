@@ -219,10 +219,10 @@ namespace DrawChartDLL
             // The largest of the three values picks the scale band. maxValue is the top label,
             // step is the gap between labelled ticks, and pace is one fifth of a step, the gap
             // between minor ticks.
-            float sValue = (float)Math.Max(tintYourValue, tintTLRValue);
+            float sValue = Math.Max(tintYourValue, tintTLRValue);
             float largest = 0f;
 
-            largest = (float)Math.Max(sValue, tintLSValue);
+            largest = Math.Max(sValue, tintLSValue);
             // Each band sets maxValue to about one third above its upper bound, so the tallest bar
             // never reaches the top of the axis. For example, a largest value of 20 falls in the
             // 15 to 30 band, giving maxValue 40, step 10 and pace 2.
@@ -390,22 +390,22 @@ namespace DrawChartDLL
             gra.DrawLine(p1, (drawX + 300f), drawY - 140f, (drawX + 300f), drawY);
 
             int sY = Convert.ToInt32(drawY);
-            int num = 0;
-            int num2 = 0;
-            int num3 = 0;
+            int iYourValue = 0;
+            int iTLRValue = 0;
+            int iLsValue = 0;
             // Bar top = base - value / pace * 8. For example, a value of 20 with pace 2 gives 80
             // pixels. Since the top label is maxValue - step, that is 4 steps, or 160 pixels above
             // the zero line, there is always room for the bar.
-            num = sY - Convert.ToInt32((tintYourValue / pace) * 8);
-            num2 = sY - Convert.ToInt32((tintTLRValue / pace) * 8);
-            num3 = sY - Convert.ToInt32((tintLSValue / pace) * 8);
+            iYourValue = sY - Convert.ToInt32((tintYourValue / pace) * 8);
+            iTLRValue = sY - Convert.ToInt32((tintTLRValue / pace) * 8);
+            iLsValue = sY - Convert.ToInt32((tintLSValue / pace) * 8);
 
             SolidBrush b1 = new SolidBrush(Color.Red);
             SolidBrush b2 = new SolidBrush(Color.Green);
             SolidBrush b3 = new SolidBrush(Color.Blue);
 
-            int iGrdY1 = (int)grdY + 80;
-            drawX = (int)grdX;
+            int iGrdY1 = grdY + 80;
+            drawX = grdX;
             for (int i = 40; i > 10; i -= 10)
             {
                 gra.DrawLine(p2, (drawX + 20f), iGrdY1, (drawX + 300f), iGrdY1);
@@ -416,17 +416,17 @@ namespace DrawChartDLL
             // The grdX passed in moves only the axis.
             drawX = 375f;
             gra.DrawLine(p2, drawX + 25f, drawY - 140f, drawX + 25f, drawY);
-            gra.FillRectangle(b1, drawX, num, 50, sY - num);
+            gra.FillRectangle(b1, drawX, iYourValue, 50, sY - iYourValue);
             gra.DrawString("您的值", f1, Brushes.Black, drawX, sY + 8);
 
             drawX = 465f;
             gra.DrawLine(p2, drawX + 25f, drawY - 140f, drawX + 25f, drawY);
-            gra.FillRectangle(b2, drawX, num2, 50f, sY - num2);
+            gra.FillRectangle(b2, drawX, iTLRValue, 50f, sY - iTLRValue);
             gra.DrawString("同类人群", f1, Brushes.Black, drawX, sY + 8);
 
             drawX = 550f;
             gra.DrawLine(p2, drawX + 25f, drawY - 140f, drawX + 25f, drawY);
-            gra.FillRectangle(b3, drawX, num3, 50, sY - num3);
+            gra.FillRectangle(b3, drawX, iLsValue, 50, sY - iLsValue);
             gra.DrawString("理想的值", f1, Brushes.Black, drawX, sY + 8);
         }
         #endregion
@@ -480,11 +480,11 @@ namespace DrawChartDLL
             // pixels above, to leave room for longer text.
             if (youTitle == "您的值")
             {
-                gra.DrawString(youTitle, f1, youWordBrush, (float)375, (float)(youY - 20));
+                gra.DrawString(youTitle, f1, youWordBrush, 375, youY - 20);
             }
             else
             {
-                gra.DrawString(youTitle, f1, youWordBrush, (float)375, (float)(youY - 30));
+                gra.DrawString(youTitle, f1, youWordBrush, 375, youY - 30);
 
             }
             ////同类人群块
@@ -497,11 +497,11 @@ namespace DrawChartDLL
             gra.DrawLine(youPen, 490, tlY, 490, tlY);
             if (tlrTitle == "同类人群")
             {
-                gra.DrawString(tlrTitle, f1, youWordBrush, (float)468, (float)(tlY - 20));
+                gra.DrawString(tlrTitle, f1, youWordBrush, 468, tlY - 20);
             }
             else
             {
-                gra.DrawString(tlrTitle, f1, youWordBrush, (float)468, (float)(tlY - 30));
+                gra.DrawString(tlrTitle, f1, youWordBrush, 468, tlY - 30);
 
             }
 
@@ -516,11 +516,11 @@ namespace DrawChartDLL
             gra.DrawLine(youPen, 580, lxzY - 10, 580, lxzY);
             if (lxTitle == "理想的值")
             {
-                gra.DrawString(lxTitle, f1, youWordBrush, (float)555, (float)(lxzY - 20));
+                gra.DrawString(lxTitle, f1, youWordBrush, 555, lxzY - 20);
             }
             else
             {
-                gra.DrawString(lxTitle, f1, youWordBrush, (float)555, (float)(lxzY - 30));
+                gra.DrawString(lxTitle, f1, youWordBrush, 555, lxzY - 30);
 
             }
         }
@@ -542,10 +542,10 @@ namespace DrawChartDLL
             gra.DrawImage(tit3, 208, height, titPicLine - imgWidth, 25);
             gra.DrawImage(tit2, 70, height, imgWidth, 25);
 
-            gra.DrawString("总体评估结果", f1, brush, 70f, (float)(grdHeight + 5));
+            gra.DrawString("总体评估结果", f1, brush, 70f, grdHeight + 5);
 
             string TempStr = "根据您的健康信息,我们对您" + PageName + "危险因素和患病危险性进行分析评估.";
-            gra.DrawString(TempStr, font, brush, 250f, (float)(grdHeight + 5));
+            gra.DrawString(TempStr, font, brush, 250f, grdHeight + 5);
 
             SolidBrush b1 = new SolidBrush(Color.Purple);
             SolidBrush b2 = new SolidBrush(Color.Red);
@@ -626,7 +626,7 @@ namespace DrawChartDLL
             int newGrdHeight = grdHeight;
             for (int i = 0; i < strResult.Length; i++)
             {
-                gra.DrawString(strResult[i], font, brush, (float)40, (float)(newGrdHeight + 80));
+                gra.DrawString(strResult[i], font, brush, 40, newGrdHeight + 80);
                 newGrdHeight += 20;
             }
             string strlx = "";
@@ -643,7 +643,7 @@ namespace DrawChartDLL
             string[] strTmpResult = PublicManager.GetArrayByString2(strlx, 22);
             for (int i = 0; i < strTmpResult.Length; i++)
             {
-                gra.DrawString(strTmpResult[i], font, brush, (float)40, (float)(newGrdHeight + 80));
+                gra.DrawString(strTmpResult[i], font, brush, 40, newGrdHeight + 80);
                 newGrdHeight += 20;
             }
         }
@@ -684,11 +684,11 @@ namespace DrawChartDLL
                     tempValue = "您的值大于40";
                 }
             }
-            gra.DrawString(tempValue, f1, db, (float)dx + 25, grdHeight + 53);
+            gra.DrawString(tempValue, f1, db, dx + 25, grdHeight + 53);
             gra.FillRectangle(tlrBrush, dx + 5, grdHeight + 73, 18, 18);
-            gra.DrawString(TLRValue + " 平均值", f1, db, (float)dx + 25, grdHeight + 73);
+            gra.DrawString(TLRValue + " 平均值", f1, db, dx + 25, grdHeight + 73);
             gra.FillRectangle(lxBrush, dx + 5, grdHeight + 93, 18, 18);
-            gra.DrawString(LSValue + " 理想的值", f1, db, (float)dx + 25, grdHeight + 93);
+            gra.DrawString(LSValue + " 理想的值", f1, db, dx + 25, grdHeight + 93);
         }
         #endregion
 
@@ -711,7 +711,7 @@ namespace DrawChartDLL
             gra.DrawImage(tit3, 208, grdLength, titPicLine - imgWidth, 25);
             gra.DrawImage(tit2, 70, grdLength, imgWidth, 25);
 
-            gra.DrawString("总体评估结果", fValue, sbBlack, 70f, (float)(grdLength + 5));
+            gra.DrawString("总体评估结果", fValue, sbBlack, 70f, grdLength + 5);
 
             float youResult = 0f;
             float tlrResult = 0f;
@@ -719,7 +719,7 @@ namespace DrawChartDLL
             #region 竖排主
             if (ReportStyle == 1)
             {
-                gra.DrawString("高血压危险性对照", f3, sbRed, 85f, (float)(grdLength + 30));
+                gra.DrawString("高血压危险性对照", f3, sbRed, 85f, grdLength + 30);
                 if (gxyInfoTb != null)
                 {
                     youTitle = "您的值";
@@ -756,7 +756,7 @@ namespace DrawChartDLL
                     DrawRightByIsNull(50, grdLength);
                 }
 
-                gra.DrawString("糖尿病危险性对照", f3, sbRed, 280f, (float)(grdLength + 30));
+                gra.DrawString("糖尿病危险性对照", f3, sbRed, 280f, grdLength + 30);
                 if (tnbInfoTb != null)
                 {
                     youTitle = "您的值";
@@ -786,7 +786,7 @@ namespace DrawChartDLL
                     DrawRightByIsNull(250, grdLength);
                 }
 
-                gra.DrawString("冠心病危险性对照", f3, sbRed, 485f, (float)(grdLength + 30));
+                gra.DrawString("冠心病危险性对照", f3, sbRed, 485f, grdLength + 30);
                 if (gxbInfoTb != null)
                 {
                     youTitle = "您的值";
@@ -816,7 +816,7 @@ namespace DrawChartDLL
                     DrawRightByIsNull(450, grdLength);
                 }
 
-                gra.DrawString("脑卒中危险性对照", f3, sbRed, 675f, (float)(grdLength + 30));
+                gra.DrawString("脑卒中危险性对照", f3, sbRed, 675f, grdLength + 30);
                 if (nzzInfoTb != null)
                 {
                     youTitle = "您的值";
@@ -850,7 +850,7 @@ namespace DrawChartDLL
             #region 十年发病对照图
             else
             {
-                gra.DrawString("高血压危险性对照", f3, sbRed, 125f, (float)(grdLength + 30));
+                gra.DrawString("高血压危险性对照", f3, sbRed, 125f, grdLength + 30);
                 if (gxyInfoTb != null)
                 {
                     youTitle = "您的值";
@@ -880,7 +880,7 @@ namespace DrawChartDLL
                     DrawRightByIsNull(90, grdLength);
                 }
 
-                gra.DrawString("糖尿病危险性对照", f3, sbRed, 360f, (float)(grdLength + 30));
+                gra.DrawString("糖尿病危险性对照", f3, sbRed, 360f, grdLength + 30);
                 if (tnbInfoTb != null)
                 {
                     youTitle = "您的值";
@@ -910,7 +910,7 @@ namespace DrawChartDLL
                     DrawRightByIsNull(330, grdLength);
                 }
 
-                gra.DrawString("10年发病危险性对照", f3, sbRed, 605f, (float)(grdLength + 30));
+                gra.DrawString("10年发病危险性对照", f3, sbRed, 605f, grdLength + 30);
                 // The ten-year chart is drawn with data only when neither isGxb nor isNcz is set.
                 // Otherwise an empty frame is drawn, even when TenYearTable holds rows.
                 if (TenYearTable != null && TenYearTable.Rows.Count > 0 && !isGxb && !isNcz)
@@ -981,10 +981,10 @@ namespace DrawChartDLL
             {
                 LSValue = 90f;
             }
-            float sValue = (float)Math.Max(YourValue, TLRValue);
+            float sValue = Math.Max(YourValue, TLRValue);
             float largest = 0f;
 
-            largest = (float)Math.Max(sValue, LSValue);
+            largest = Math.Max(sValue, LSValue);
             if (largest <= 0.15)
             {
                 maxValue = 0.2f;
@@ -1143,14 +1143,14 @@ namespace DrawChartDLL
             gra.DrawLine(p4, drawX + xLength, drawY - 80f, drawX + xLength, drawY);
 
             sY = Convert.ToInt32(drawY);
-            int num = 0;
-            int num2 = 0;
-            int num3 = 0;
+            int iYourValue = 0;
+            int iTLRValue = 0;
+            int iLsValue = 0;
             // Bar top = base - value / pace × 5.2, rounded. For example, a value of 3 on the 8
             // scale (pace 0.4) gives 7.5 × 5.2 = 39 pixels.
-            num = sY - Convert.ToInt32(YourValue / pace * 5.2);
-            num2 = sY - Convert.ToInt32(TLRValue / pace * 5.2);
-            num3 = sY - Convert.ToInt32(LSValue / pace * 5.2);
+            iYourValue = sY - Convert.ToInt32(YourValue / pace * 5.2);
+            iTLRValue = sY - Convert.ToInt32(TLRValue / pace * 5.2);
+            iLsValue = sY - Convert.ToInt32(LSValue / pace * 5.2);
 
             SolidBrush b1 = new SolidBrush(Color.Red);
             SolidBrush b2 = new SolidBrush(Color.Green);
@@ -1162,15 +1162,15 @@ namespace DrawChartDLL
             }
 
             drawX = minX + xAdd;
-            gra.FillRectangle(b1,drawX, num, 35, sY - num);
+            gra.FillRectangle(b1,drawX, iYourValue, 35, sY - iYourValue);
             gra.DrawString("您的值", f1, Brushes.Black, drawX - 5, sY + 8);
 
             drawX = drawX + xAdd + 10;
-            gra.FillRectangle(b2, drawX, num2, 35f, sY - num2);
+            gra.FillRectangle(b2, drawX, iTLRValue, 35f, sY - iTLRValue);
             gra.DrawString("同类人群", f1, Brushes.Black, drawX - 8, sY + 8);
 
             drawX = drawX + xAdd + 10;
-            gra.FillRectangle(b3, drawX, num3, 35, sY - num3);
+            gra.FillRectangle(b3, drawX, iLsValue, 35, sY - iLsValue);
             gra.DrawString("理想的值", f1, Brushes.Black, drawX - 5, sY + 8);
 
         }
@@ -1235,12 +1235,12 @@ namespace DrawChartDLL
             gra.DrawLine(youPen, grdX + 40, youY - 10, grdX + 40, youY);
             if (youTitle == "您的值")
             {
-                gra.DrawString(youTitle, f1, youWordBrush, (float)(grdX + 25), (float)(youY - 10));
+                gra.DrawString(youTitle, f1, youWordBrush, grdX + 25, youY - 10);
             }
             else
             {
                 f1 = new Font("楷体", 5f);
-                gra.DrawString(youTitle, f1, youWordBrush, (float)(grdX + 25), (float)(youY - 20));
+                gra.DrawString(youTitle, f1, youWordBrush, grdX + 25, youY - 20);
             }
             ////同类人群块
             int tlrHeight = (grdY + 200) - tlY;
@@ -1248,12 +1248,12 @@ namespace DrawChartDLL
             gra.DrawLine(youPen, grdX + 80, tlY, grdX + 80, tlY);
             if (tlrTitle == "同类人群")
             {
-                gra.DrawString(tlrTitle, f1, youWordBrush, (float)(grdX + 60), (float)(tlY - 10));
+                gra.DrawString(tlrTitle, f1, youWordBrush, grdX + 60, tlY - 10);
             }
             else
             {
                 f1 = new Font("楷体", 5f);
-                gra.DrawString(tlrTitle, f1, youWordBrush, (float)(grdX + 60), (float)(tlY - 20));
+                gra.DrawString(tlrTitle, f1, youWordBrush, grdX + 60, tlY - 20);
             }
 
             ////理想值块
@@ -1263,12 +1263,12 @@ namespace DrawChartDLL
             gra.DrawLine(youPen, grdX + 120, lxzY - 10, grdX + 120, lxzY);
             if (lxTitle == "理想的值")
             {
-                gra.DrawString(lxTitle, f1, youWordBrush, (float)(grdX + 100), (float)(lxzY - 10));
+                gra.DrawString(lxTitle, f1, youWordBrush, grdX + 100, lxzY - 10);
             }
             else
             {
                 f1 = new Font("楷体", 5f);
-                gra.DrawString(lxTitle, f1, youWordBrush, (float)(grdX + 100), (float)(lxzY - 20));
+                gra.DrawString(lxTitle, f1, youWordBrush, grdX + 100, lxzY - 20);
             }
 
             // The titles are put back to their defaults so the next chart starts with them,
@@ -1609,9 +1609,9 @@ namespace DrawChartDLL
             {
                 LSValue = 90f;
             }
-            float sValue = (float)Math.Max(YourValue, TLRValue);
+            float sValue = Math.Max(YourValue, TLRValue);
             float largest = 0f;
-            largest = (float)Math.Max(sValue, LSValue);
+            largest = Math.Max(sValue, LSValue);
             // With no data table there is nothing to scale by, so the empty frame always uses the
             // 8, 2 and 0.4 scale. The value clamps below have no effect on the drawing, because no
             // bars are drawn here.

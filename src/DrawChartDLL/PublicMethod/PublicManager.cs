@@ -962,8 +962,8 @@ namespace DrawChartDLL.PublicMethod
                         // StringSplit.Split counts narrow characters such as digits, lower case
                         // and ASCII symbols, which lets a piece with many of them hold more
                         // characters.
-                        int k = StringSplit.Split(myarr[j]); ;
-                        if ((double)(i - (k * 0.6)) > tempStep)
+                        int k = StringSplit.Split(myarr[j]);
+                        if (i - k * 0.6 > tempStep)
                         {
                             temp += i; break;
                         }
