@@ -15,7 +15,7 @@ namespace DrawChartDLL
         /// 声明描画区域
         /// </summary>
         private Graphics gra;
-        private System.Collections.IEnumerator ieIeGH;
+        private System.Collections.IEnumerator ie;
 
         /// <summary>
         /// 程序启动路径
@@ -57,13 +57,13 @@ namespace DrawChartDLL
             drawFormat.Trimming = StringTrimming.None;
             drawFormat.FormatFlags = StringFormatFlags.FitBlackBox;
             string drawZhengTiJY = "";
-            Font tNaFontsu1 = new Font("黑体", 11, FontStyle.Bold);
-            Font tNaFontsu2 = new Font("黑体", 10);
+            Font titleFont = new Font("黑体", 11, FontStyle.Bold);
+            Font valueFont = new Font("黑体", 10);
             string drawStr1 = "";
             string drawStr2 = "";
             int drawLen = 140;
             int stringSize = 51;
-            int heightYS = 40;
+            int textX = 40;
             //肥胖
             if (fjyhInfoTb != null)
             {
@@ -76,14 +76,14 @@ namespace DrawChartDLL
                 // always ends at x = 786. With drawLen 140 it is 578 wide.
                 gra.DrawImage(tit3, 68 + drawLen, height, titPicLine - drawLen, 25);
                 gra.DrawImage(tit2, 70, height, drawLen, 25);
-                gra.DrawString(drawStr1, tNaFontsu1, Brushes.Black, 70, height + 5);
+                gra.DrawString(drawStr1, titleFont, Brushes.Black, 70, height + 5);
                 // Wrapped lines step down 22 units each, and every heading takes 30 units (27 in
                 // the loop below).
                 height = height + 30;
-                ieIeGH = StringCut.StringCutSize(51, 51, drawStr2);
-                while (ieIeGH.MoveNext())
+                ie = StringCut.StringCutSize(stringSize, stringSize, drawStr2);
+                while (ie.MoveNext())
                 {
-                    gra.DrawString(ieIeGH.Current.ToString().Trim(), tNaFontsu2, Brushes.Black, heightYS, height);
+                    gra.DrawString(ie.Current.ToString().Trim(), valueFont, Brushes.Black, textX, height);
                     height = height + 22;
                 }
             }
@@ -125,14 +125,14 @@ namespace DrawChartDLL
                         if (drawStr1 == "整体防治建议" && drawZhengTiJY.Trim() != "")
                         {
                             string strZT = "您需要控制的危险因素包括";
-                            gra.DrawString(strZT, tNaFontsu1, Brushes.Black, 70, height + 5);
+                            gra.DrawString(strZT, titleFont, Brushes.Black, 70, height + 5);
                             height = height + 30;
                             drawarry = PublicManager.GetArrayByString(drawZhengTiJY, stringSize, stringSize);
                             for (i = 0; i < drawarry.Length; i++)
                             {
                                 if (drawarry[i] != null && drawarry[i] != "")
                                 {
-                                    gra.DrawString(drawarry[i], tNaFontsu2, Brushes.Black, heightYS, height);
+                                    gra.DrawString(drawarry[i], valueFont, Brushes.Black, textX, height);
                                     height = height + 22;
                                 }
                             }
@@ -143,22 +143,22 @@ namespace DrawChartDLL
                             gra.DrawImage(tit3, 68 + drawLen, height, titPicLine - drawLen, 22);
                             gra.DrawImage(tit2, 70, height, drawLen, 22);
                         }
-                        gra.DrawString(drawStr1, tNaFontsu1, Brushes.Black, 70, height + 5);
+                        gra.DrawString(drawStr1, titleFont, Brushes.Black, 70, height + 5);
                         height = height + 27;
                         drawarry = PublicManager.GetArrayByString(drawStr2, stringSize, stringSize);
                         for (i = 0; i < drawarry.Length; i++)
                         {
                             if (drawarry[i] != null && drawarry[i] != "")
                             {
-                                gra.DrawString(drawarry[i], tNaFontsu2, Brushes.Black, heightYS, height);
+                                gra.DrawString(drawarry[i], valueFont, Brushes.Black, textX, height);
                                 height = height + 22;
                             }
                         }
                     }
                 }
             }
-            tNaFontsu1.Dispose();
-            tNaFontsu2.Dispose();
+            titleFont.Dispose();
+            valueFont.Dispose();
             drawFormat.Dispose();
         }
     }

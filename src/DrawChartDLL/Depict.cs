@@ -377,7 +377,7 @@ namespace DrawChartDLL
                                 // here.
                                 if (lead == "。" || lead == "，" || lead == "：" || lead == "、" || lead == "；")
                                 {
-                                    gra.DrawString(sArr[x].ToString(), contentFont, Brushes.Black, 42, heng + 40);
+                                    gra.DrawString(sArr[x], contentFont, Brushes.Black, 42, heng + 40);
                                 }
                                 else
                                 {
@@ -645,7 +645,7 @@ namespace DrawChartDLL
                         // is cut at a different size (58). Compare the health check overload,
                         // which passes len and update instead.
                         ie = StringCut.StringCutSize(len + 1, 58, Value);
-                        bool flag1 = true;
+                        bool isFirst = true;
                         #endregion
                         while (ie.MoveNext())
                         {
@@ -653,11 +653,11 @@ namespace DrawChartDLL
                             // is the same blue for each line.
                             Color c = Color.FromArgb(87, 99, 244);
                             Brush mBrush = new SolidBrush(c);
-                            if (flag1)
+                            if (isFirst)
                             {
                                 g.DrawString(ie.Current.ToString(), titleFont2, mBrush, tw + 50, heng + 40);
                                 heng += 20;
-                                flag1 = false;
+                                isFirst = false;
                             }
                             else
                             {
@@ -1253,16 +1253,16 @@ namespace DrawChartDLL
                         // Here the first cut takes the capped length and later cuts take update
                         // (62 or 59), unlike the range overload which passes len + 1 and 58.
                         ie = StringCut.StringCutSize(len, update, Value);
-                        bool flag1 = true;
+                        bool isFirst = true;
                         while (ie.MoveNext())
                         {
                             Color c = Color.FromArgb(87, 99, 244);
                             Brush mBrush = new SolidBrush(c);
-                            if (flag1)
+                            if (isFirst)
                             {
                                 g.DrawString(ie.Current.ToString(), titleFont2, mBrush, tw + 50, heng + 40);
                                 heng += 20;
-                                flag1 = false;
+                                isFirst = false;
                             }
                             else
                             {
