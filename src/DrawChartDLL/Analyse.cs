@@ -634,8 +634,7 @@ namespace DrawChartDLL
                                 startStr = arr[j].Substring(0, 1);
                                 if (startStr == "。" | startStr == "，" | startStr == "：" | startStr == "、" | startStr == "；")
                                 {
-                                    Font smlFont = new Font("宋体", 7);
-                                    string newStr = arr[j].ToString();
+                                    string newStr = arr[j];
                                     newStr = newStr.Remove(0, 1);
                                     if (newStr.Trim() != "")
                                     {
@@ -910,7 +909,7 @@ namespace DrawChartDLL
                                 startStr = arr[j].Substring(0, 1);
                                 if (startStr == "。" | startStr == "，" | startStr == "：" | startStr == "、" | startStr == "；")
                                 {
-                                    string newStr = arr[j].ToString();
+                                    string newStr = arr[j];
                                     newStr = newStr.Remove(0, 1);
                                     if (newStr.Trim() != "")
                                     {

@@ -55,8 +55,6 @@ namespace DrawChartDLL.FoodDLL
         {
             Graphics gra = e.Graphics;
             TableTitle tableTitle = new TableTitle(gra, pen, sb, valueFont);
-            DataTable dt = new DataTable();
-            DataTable addressInfoTb = new DataTable();
 
 
             StringFormat sf = new StringFormat();
@@ -74,7 +72,6 @@ namespace DrawChartDLL.FoodDLL
 
             gra.DrawString("个人合理膳食原则", titFont, sb, x, height);
             height += 25;
-            DataTable hlssbzz = new DataTable();
 
             string temp= "    根据中国人膳食标准为您制定合理膳食处方，处方体现了总热量控制、营养全面性、食物多样性的原则。您每天需要的总热量1800千卡，三大营养素比例脂肪20-30%、蛋白质10-15%、碳水化合物55-65%；膳食处方包括了人体必须从食物中摄取必需的42种营养素，同时必须遵循8条原则：食物要多样，饥饱要适当，油脂要适量，粗细要搭配，食盐要限量，甜食要少吃，饮酒要节制，三餐要合理。";
             
@@ -108,35 +105,35 @@ namespace DrawChartDLL.FoodDLL
         {
 
             gra.DrawImage(tit1, 40, height, 35, 25);
-            gra.DrawImage(tit3, 40 + 168, height, titPicLine - imgWidth, 25);
-            gra.DrawImage(tit2, 40 + 30, height, imgWidth, 25);
+            gra.DrawImage(tit3, x + 168, height, titPicLine - imgWidth, 25);
+            gra.DrawImage(tit2, x + 30, height, imgWidth, 25);
             gra.DrawString("个人合理膳食标准", titFont, sb, x + 30, height + 5);
 
             height += 30;
             gra.DrawString("五谷及薯类", smallTitFont, sb, x , height);
             // Each category label sits at x = 40 and its description at x = 160; labels wider than
             // 120 pixels would overlap the description.
-            gra.DrawString("位于宝塔的底部，饮食的基础。向您推荐燕麦、玉米面、小米、全麦面包、红薯、南瓜等。", valueFont, sb, 120 + 40, height);
+            gra.DrawString("位于宝塔的底部，饮食的基础。向您推荐燕麦、玉米面、小米、全麦面包、红薯、南瓜等。", valueFont, sb, 120 + x, height);
 
             height += 20;
             gra.DrawString("蔬菜水果类", smallTitFont, sb, x, height);
-            gra.DrawString("位于宝塔第二层，是纤维素主要来源，富含机体不可缺乏少的维生素、矿物质和抗氧化物。", valueFont, sb, 120 + 40, height);
+            gra.DrawString("位于宝塔第二层，是纤维素主要来源，富含机体不可缺乏少的维生素、矿物质和抗氧化物。", valueFont, sb, 120 + x, height);
 
             height += 20;
             gra.DrawString("肉鱼蛋类", smallTitFont, sb, x , height);
-            gra.DrawString("位于宝塔第三层，是蛋白质主要来源，限量食用。鱼类含有大量不饱和脂肪酸，是此类首选。", valueFont, sb, 120 + 40, height);
+            gra.DrawString("位于宝塔第三层，是蛋白质主要来源，限量食用。鱼类含有大量不饱和脂肪酸，是此类首选。", valueFont, sb, 120 + x, height);
 
             height += 20;
             gra.DrawString("奶类及豆类", smallTitFont, sb, x , height);
-            gra.DrawString("位于宝塔第四层。富含蛋白质、矿物质及维生素，豆类还能提供纤维素，需要适量食用。", valueFont, sb, 120 + 40, height);
+            gra.DrawString("位于宝塔第四层。富含蛋白质、矿物质及维生素，豆类还能提供纤维素，需要适量食用。", valueFont, sb, 120 + x, height);
 
             height += 20;
             gra.DrawString("纯热能食品及糖盐", smallTitFont, sb, x , height);
-            gra.DrawString("位于宝塔第顶层，需要严格控制的食物。建议选择植物油，尽量避免糖果类、高盐。", valueFont, sb, 120 + 40, height);
+            gra.DrawString("位于宝塔第顶层，需要严格控制的食物。建议选择植物油，尽量避免糖果类、高盐。", valueFont, sb, 120 + x, height);
 
             height += 20;
             gra.DrawString("良好饮食习惯", smallTitFont, sb, x , height);
-            gra.DrawString("烹调多用蒸、煮、炖，少用煎、炒、炸；吃饭要细嚼慢咽，每天应至少喝1200ml水。", valueFont, sb, 120 + 40, height);
+            gra.DrawString("烹调多用蒸、煮、炖，少用煎、炒、炸；吃饭要细嚼慢咽，每天应至少喝1200ml水。", valueFont, sb, 120 + x, height);
 
             height += 20;
             gra.DrawString("合理膳食注意事项", smallTitFont, sb, x, height);
@@ -149,7 +146,7 @@ namespace DrawChartDLL.FoodDLL
 
             while (enu.MoveNext())
             {
-                gra.DrawString(enu.Current.ToString(), valueFont, sb, 120 + 40, height);
+                gra.DrawString(enu.Current.ToString(), valueFont, sb, 120 + x, height);
                 height += 20;
             }
 

@@ -50,11 +50,10 @@ namespace DrawChartDLL.PublicMethod
             // count 0.5.
             count = 0;
             int jishu = 0;//行间计数
-            string TempStr = Str;
             decimal TempLen = 0.0M;//当前行能够显示的长度
             string strTemp = "";
             ArrayList al = new ArrayList();
-            char[] chars = TempStr.ToCharArray();
+            char[] chars = Str.ToCharArray();
             for (int i = 0; i < chars.Length; i++)
             {
                 if (TempLen == 0.0M)//是否是一行的第一个字符
@@ -118,11 +117,10 @@ namespace DrawChartDLL.PublicMethod
         {
             count = 0;
             int jishu = 0;//行间计数
-            string TempStr = Str;
             decimal TempLen = 0.0M;//当前行能够显示的长度
             string strTemp = "";
             ArrayList al = new ArrayList();
-            char[] chars = TempStr.ToCharArray();
+            char[] chars = Str.ToCharArray();
 
             for (int i = 0; i < chars.Length; i++)
             {
@@ -230,11 +228,10 @@ namespace DrawChartDLL.PublicMethod
         {
             count = 0;
             int jishu = 0;//行间计数
-            string TempStr = Str;
             decimal TempLen = 0.0M;//当前行能够显示的长度
             string strTemp = "";
             ArrayList al = new ArrayList();
-            char[] chars = TempStr.ToCharArray();
+            char[] chars = Str.ToCharArray();
 
             for (int i = 0; i < chars.Length; i++)
             {
@@ -344,11 +341,10 @@ namespace DrawChartDLL.PublicMethod
         {
             count = 0;
             int jishu = 0;//行间计数
-            string TempStr = Str;
             decimal TempLen = 0.0M;//当前行能够显示的长度
             string strTemp = "";
             ArrayList al = new ArrayList();
-            char[] chars = TempStr.ToCharArray();
+            char[] chars = Str.ToCharArray();
 
             for (int i = 0; i < chars.Length; i++)
             {
