@@ -99,128 +99,128 @@ namespace DrawChartDLL.WordDLL
         /// <param name="col"></param>
         public void DrawGrid(System.Data.DataTable dt, Selection sele, int row, int col)
         {
-            object unit = Word.WdUnits.wdCharacter;
+            object character = Word.WdUnits.wdCharacter;
             object Nothing = System.Reflection.Missing.Value;
-            object cha = Word.WdUnits.wdCell;
-            object row5 = Word.WdUnits.wdLine;
-            object MoveDown = Word.WdMovementType.wdExtend;
+            object cell = Word.WdUnits.wdCell;
+            object line = Word.WdUnits.wdLine;
+            object extend = Word.WdMovementType.wdExtend;
             object Row = row;
-            object cell = Word.WdUnits.wdColumn;
+            object column = Word.WdUnits.wdColumn;
             object AutoFitBeh = Word.WdAutoFitBehavior.wdAutoFitContent;
             object DefTableBeh = Word.WdDefaultTableBehavior.wdWord9TableBehavior;
             // The table is inserted at sele.Range, but all later moves use wordApp.Selection. That
             // works only when sele is the application's current selection.
             this.wordApp.Selection.Tables.Add(sele.Range, row, col, ref Nothing, ref Nothing);
             #region 划表
-            object Row1;
+            object count;
             try
             {
-                Row1 = 1;
+                count = 1;
                 // Width is set column by column: move one column, then set the width. The result
                 // is 2, 2, 2, 1.5 x 6, 1.8 and 2.4 cm, which is 11 columns. As a worked number, 2
                 // cm = 56.7 pt, since 1 cm is about 28.35 pt.
                 this.wordApp.Selection.Tables[1].Columns[1].PreferredWidthType = WdPreferredWidthType.wdPreferredWidthPoints;
                 this.wordApp.Selection.Tables[1].Columns[1].PreferredWidth = wordApp.CentimetersToPoints(2f);
-                this.wordApp.Selection.Move(ref cell, ref Row1);
+                this.wordApp.Selection.Move(ref column, ref count);
                 this.wordApp.Selection.Columns.PreferredWidthType = WdPreferredWidthType.wdPreferredWidthPoints;
                 this.wordApp.Selection.Columns.PreferredWidth = wordApp.CentimetersToPoints(2f);
-                this.wordApp.Selection.Move(ref cell, ref Row1);
+                this.wordApp.Selection.Move(ref column, ref count);
                 this.wordApp.Selection.Columns.PreferredWidthType = WdPreferredWidthType.wdPreferredWidthPoints;
                 this.wordApp.Selection.Columns.PreferredWidth = wordApp.CentimetersToPoints(2f);
-                this.wordApp.Selection.Move(ref cell, ref Row1);
+                this.wordApp.Selection.Move(ref column, ref count);
                 this.wordApp.Selection.Columns.PreferredWidthType = WdPreferredWidthType.wdPreferredWidthPoints;
                 this.wordApp.Selection.Columns.PreferredWidth = wordApp.CentimetersToPoints(1.5f);
-                this.wordApp.Selection.Move(ref cell, ref Row1);
+                this.wordApp.Selection.Move(ref column, ref count);
                 this.wordApp.Selection.Columns.PreferredWidthType = WdPreferredWidthType.wdPreferredWidthPoints;
                 this.wordApp.Selection.Columns.PreferredWidth = wordApp.CentimetersToPoints(1.5f);
-                this.wordApp.Selection.Move(ref cell, ref Row1);
+                this.wordApp.Selection.Move(ref column, ref count);
                 this.wordApp.Selection.Columns.PreferredWidthType = WdPreferredWidthType.wdPreferredWidthPoints;
                 this.wordApp.Selection.Columns.PreferredWidth = wordApp.CentimetersToPoints(1.5f);
-                this.wordApp.Selection.Move(ref cell, ref Row1);
+                this.wordApp.Selection.Move(ref column, ref count);
                 this.wordApp.Selection.Columns.PreferredWidthType = WdPreferredWidthType.wdPreferredWidthPoints;
                 this.wordApp.Selection.Columns.PreferredWidth = wordApp.CentimetersToPoints(1.5f);
-                this.wordApp.Selection.Move(ref cell, ref Row1);
+                this.wordApp.Selection.Move(ref column, ref count);
                 this.wordApp.Selection.Columns.PreferredWidthType = WdPreferredWidthType.wdPreferredWidthPoints;
                 this.wordApp.Selection.Columns.PreferredWidth = wordApp.CentimetersToPoints(1.5f);
-                this.wordApp.Selection.Move(ref cell, ref Row1);
+                this.wordApp.Selection.Move(ref column, ref count);
                 this.wordApp.Selection.Columns.PreferredWidthType = WdPreferredWidthType.wdPreferredWidthPoints;
                 this.wordApp.Selection.Columns.PreferredWidth = wordApp.CentimetersToPoints(1.5f);
-                this.wordApp.Selection.Move(ref cell, ref Row1);
+                this.wordApp.Selection.Move(ref column, ref count);
                 this.wordApp.Selection.Columns.PreferredWidthType = WdPreferredWidthType.wdPreferredWidthPoints;
                 this.wordApp.Selection.Columns.PreferredWidth = wordApp.CentimetersToPoints(1.8f);
-                this.wordApp.Selection.Move(ref cell, ref Row1);
+                this.wordApp.Selection.Move(ref column, ref count);
                 this.wordApp.Selection.Columns.PreferredWidthType = WdPreferredWidthType.wdPreferredWidthPoints;
                 this.wordApp.Selection.Columns.PreferredWidth = wordApp.CentimetersToPoints(2.4f);
                 // Moving left 9 characters from the last column returns the cursor to the first
                 // cell row, ready for the header merges.
-                Row1 = 9;
-                this.wordApp.Selection.MoveLeft(ref unit, ref Row1, ref Nothing);
-                Row1 = 2;
+                count = 9;
+                this.wordApp.Selection.MoveLeft(ref character, ref count, ref Nothing);
+                count = 2;
                 // Extending 2 characters to the right covers two cells, so Merge joins them into
                 // one "年龄组" header cell.
-                this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref MoveDown);
+                this.wordApp.Selection.MoveRight(ref character, ref count, ref extend);
                 this.wordApp.Selection.Cells.Merge();
                 this.wordApp.Selection.TypeText("年龄组");
                 this.wordApp.Selection.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;    //转换为中垂直居中对齐
-                Row1 = 3;
-                this.wordApp.Selection.MoveLeft(ref unit, ref Row1, ref Nothing);
-                Row1 = 1;
+                count = 3;
+                this.wordApp.Selection.MoveLeft(ref character, ref count, ref Nothing);
+                count = 1;
                 // Down 1 line, then extend 2 more, so rows 2 to 3 of the first column merge into
                 // one cell. That cell holds a spacer and then "人数" on its own paragraph.
-                this.wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
-                Row1 = 2;
-                this.wordApp.Selection.MoveDown(ref row5, ref Row1, ref MoveDown);
+                this.wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
+                count = 2;
+                this.wordApp.Selection.MoveDown(ref line, ref count, ref extend);
                 this.wordApp.Selection.Cells.Merge();
                 this.wordApp.Selection.TypeText("  ");
                 this.wordApp.Selection.TypeParagraph();
                 this.wordApp.Selection.TypeText("人数");
-                Row1 = 1;
-                this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                count = 1;
+                this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                 this.wordApp.Selection.TypeText("男");
-                Row1 = 1;
-                this.wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
+                count = 1;
+                this.wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
                 this.wordApp.Selection.TypeText("女");
-                this.wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
+                this.wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
                 this.wordApp.Selection.TypeText("合计");
-                this.wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
+                this.wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
                 // After the 男/女/合计 labels the cursor is one row lower. Stepping left and extending
                 // right 2 cells creates the merged "发病率%" cell.
-                this.wordApp.Selection.MoveLeft(ref unit, ref Row1, ref Nothing);
-                Row1 = 2;
-                this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref MoveDown);
+                this.wordApp.Selection.MoveLeft(ref character, ref count, ref Nothing);
+                count = 2;
+                this.wordApp.Selection.MoveRight(ref character, ref count, ref extend);
                 this.wordApp.Selection.Cells.Merge();
                 this.wordApp.Selection.TypeText("发病率%");
                 this.wordApp.Selection.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;    //转换为中垂直居中对齐
-                Row1 = 1;
-                this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                count = 1;
+                this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                 // Up 4 lines takes the cursor back to the header row that carries the age-band
                 // labels.
-                Row1 = 4;
-                this.wordApp.Selection.MoveUp(ref row5, ref Row1, ref Nothing);
+                count = 4;
+                this.wordApp.Selection.MoveUp(ref line, ref count, ref Nothing);
                 this.wordApp.Selection.TypeText("<30");
-                Row1 = 1;
-                this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                count = 1;
+                this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                 this.wordApp.Selection.TypeText("30-39");
-                this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                 this.wordApp.Selection.TypeText("40-49");
-                this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                 this.wordApp.Selection.TypeText("50-59");
-                this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                 this.wordApp.Selection.TypeText("60-69");
-                this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                 this.wordApp.Selection.TypeText(">=70");
-                this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                 this.wordApp.Selection.TypeText("合计");
-                this.wordApp.Selection.MoveUp(ref row5, ref Row1, ref Nothing);
-                this.wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
-                this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                this.wordApp.Selection.MoveUp(ref line, ref count, ref Nothing);
+                this.wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
+                this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                 this.wordApp.Selection.TypeText("发病率%");
                 this.wordApp.Selection.Font.Size = 11;
                 // wdCell moves jump whole cells. The three jumps leave the cursor in the first
                 // data cell; the count depends on how many cells the merges left in each row.
-                this.wordApp.Selection.MoveRight(ref cha, ref Nothing, ref Nothing);
-                this.wordApp.Selection.MoveRight(ref cha, ref Nothing, ref Nothing);
-                this.wordApp.Selection.MoveRight(ref cha, ref Nothing, ref Nothing);
+                this.wordApp.Selection.MoveRight(ref cell, ref Nothing, ref Nothing);
+                this.wordApp.Selection.MoveRight(ref cell, ref Nothing, ref Nothing);
+                this.wordApp.Selection.MoveRight(ref cell, ref Nothing, ref Nothing);
                 #endregion
                 string name = "";
                 string iZY = "";
@@ -254,39 +254,39 @@ namespace DrawChartDLL.WordDLL
                             iBeizChuantongyao = iBeizChuantongyao + "%";
                         }
 
-                        Row1 = 1;
+                        count = 1;
                         this.wordApp.Selection.TypeText(name);
-                        this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                        this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                         this.wordApp.Selection.TypeText(iZY);
-                        this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                        this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                         this.wordApp.Selection.TypeText(iZYQ);
-                        this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                        this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                         this.wordApp.Selection.TypeText(ZyBe);
-                        this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                        this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                         this.wordApp.Selection.TypeText(iBeizYwan);
-                        this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                        this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                         this.wordApp.Selection.TypeText(iBeizFuchan);
-                        this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                        this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                         this.wordApp.Selection.TypeText(iBeizPijingwan);
-                        this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                        this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                         this.wordApp.Selection.TypeText(iBeizChuantongyao);
                         // The rows differ in cell count because of the merges above. Rows 0 and 1
                         // need three cell jumps to reach the next row's start, row 2 needs two,
                         // and the last row leaves the table by moving down a line.
                         if (i <= 1)
                         {
-                            this.wordApp.Selection.MoveRight(ref cha, ref Nothing, ref Nothing);
-                            this.wordApp.Selection.MoveRight(ref cha, ref Nothing, ref Nothing);
-                            this.wordApp.Selection.MoveRight(ref cha, ref Nothing, ref Nothing);
+                            this.wordApp.Selection.MoveRight(ref cell, ref Nothing, ref Nothing);
+                            this.wordApp.Selection.MoveRight(ref cell, ref Nothing, ref Nothing);
+                            this.wordApp.Selection.MoveRight(ref cell, ref Nothing, ref Nothing);
                         }
                         else if (i == 2)
                         {
-                            this.wordApp.Selection.MoveRight(ref cha, ref Nothing, ref Nothing);
-                            this.wordApp.Selection.MoveRight(ref cha, ref Nothing, ref Nothing);
+                            this.wordApp.Selection.MoveRight(ref cell, ref Nothing, ref Nothing);
+                            this.wordApp.Selection.MoveRight(ref cell, ref Nothing, ref Nothing);
                         }
                         else
                         {
-                            this.wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
+                            this.wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
                         }
                         name = "";
                         iZY = "";
@@ -297,14 +297,14 @@ namespace DrawChartDLL.WordDLL
                         iBeizPijingwan = "";
                         iBeizChuantongyao = "";
                     }
-                    // Row1 is assigned but not passed to any move after this point.
-                    Row1 = Row;
+                    // count is assigned but not passed to any move after this point.
+                    count = Row;
                 }
             }
             catch (Exception)
             {
-                Row1 = 5;
-                this.wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
+                count = 5;
+                this.wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
             }
         }
 
@@ -318,11 +318,11 @@ namespace DrawChartDLL.WordDLL
             try
             {
                 object Nothing = System.Reflection.Missing.Value;
-                object cha = Word.WdUnits.wdCharacter;
-                object row5 = Word.WdUnits.wdLine;
-                object MoveDown = Word.WdMovementType.wdExtend;
+                object character = Word.WdUnits.wdCharacter;
+                object line = Word.WdUnits.wdLine;
+                object extend = Word.WdMovementType.wdExtend;
                 object Row = row;
-                object cell = Word.WdUnits.wdColumn;
+                object column = Word.WdUnits.wdColumn;
                 object AutoFitBeh = Word.WdAutoFitBehavior.wdAutoFitContent;
                 object DefTableBeh = Word.WdDefaultTableBehavior.wdWord9TableBehavior;
                 // The optional table arguments are left as Missing, so Word applies its default
@@ -330,24 +330,24 @@ namespace DrawChartDLL.WordDLL
                 this.wordApp.Selection.Tables.Add(sele.Range, row, col, ref Nothing, ref Nothing);
 
                 #region 划表
-                object Row1;
+                object count;
 
-                Row1 = 1;
+                count = 1;
                 this.wordApp.Selection.TypeText("名称");
-                Row1 = 1;
+                count = 1;
                 // The up-then-down move returns the cursor to the start of the header line before
                 // the next labels are typed.
-                this.wordApp.Selection.MoveUp(ref row5, ref Row1, ref Nothing);
-                this.wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
-                this.wordApp.Selection.MoveRight(ref cha, ref Row1, ref Nothing);
+                this.wordApp.Selection.MoveUp(ref line, ref count, ref Nothing);
+                this.wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
+                this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                 this.wordApp.Selection.TypeText("男");
-                this.wordApp.Selection.MoveRight(ref cha, ref Row1, ref Nothing);
+                this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                 this.wordApp.Selection.TypeText("女");
-                this.wordApp.Selection.MoveRight(ref cha, ref Row1, ref Nothing);
+                this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                 this.wordApp.Selection.TypeText("人数");
-                this.wordApp.Selection.MoveRight(ref cha, ref Row1, ref Nothing);
+                this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                 this.wordApp.Selection.TypeText("百分比");
-                this.wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
+                this.wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
                 #endregion
                 string name = "";
                 string nan = "";
@@ -369,25 +369,25 @@ namespace DrawChartDLL.WordDLL
                     {
                         iBeizFuchan = iBeizFuchan + "%";
                     }
-                    Row1 = 4;
+                    count = 4;
                     // Moving left 4 characters steps back from the end-of-row position into the
                     // first cell of the new row before the name is typed.
-                    this.wordApp.Selection.MoveLeft(ref cha, ref Row1, ref Nothing);
+                    this.wordApp.Selection.MoveLeft(ref character, ref count, ref Nothing);
                     this.wordApp.Selection.TypeText(name);
-                    Row1 = 1;
-                    this.wordApp.Selection.MoveRight(ref cha, ref Row1, ref Nothing);
+                    count = 1;
+                    this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                     this.wordApp.Selection.TypeText(nan);
-                    this.wordApp.Selection.MoveRight(ref cha, ref Row1, ref Nothing);
+                    this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                     this.wordApp.Selection.TypeText(nv);
-                    this.wordApp.Selection.MoveRight(ref cha, ref Row1, ref Nothing);
+                    this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                     this.wordApp.Selection.TypeText(iBeizYwan);
-                    this.wordApp.Selection.MoveRight(ref cha, ref Row1, ref Nothing);
+                    this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                     this.wordApp.Selection.TypeText(iBeizFuchan);
-                    Row1 = 1;
-                    this.wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
+                    count = 1;
+                    this.wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
                 }
-                Row1 = row;
-                this.wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
+                count = row;
+                this.wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
             }
             catch
             {
@@ -414,18 +414,18 @@ namespace DrawChartDLL.WordDLL
                     this.wordApp.Selection.Tables.Add(sele.Range, row, col, ref DefTableBeh, ref AutoFitBeh);
 
                     #region 划表
-                    object Row1;
-                    object cha = Word.WdUnits.wdCharacter;     //Character
-                    object row5 = Word.WdUnits.wdLine;
-                    object MoveDown = Word.WdMovementType.wdExtend;
+                    object count;
+                    object character = Word.WdUnits.wdCharacter;     //Character
+                    object line = Word.WdUnits.wdLine;
+                    object extend = Word.WdMovementType.wdExtend;
 
                     this.wordApp.Selection.TypeText("名称");
-                    Row1 = 1;
-                    this.wordApp.Selection.MoveRight(ref cha, ref Row1, ref Nothing);
+                    count = 1;
+                    this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                     this.wordApp.Selection.TypeText("人数");
-                    this.wordApp.Selection.MoveRight(ref cha, ref Row1, ref Nothing);
+                    this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                     this.wordApp.Selection.TypeText("百分比");
-                    this.wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
+                    this.wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
                     #endregion
                     string name = "";
                     string nan = "";
@@ -439,19 +439,19 @@ namespace DrawChartDLL.WordDLL
 
                         // Moving left 2 characters returns the cursor to the first cell of the row
                         // the previous MoveDown reached.
-                        Row1 = 2;
-                        this.wordApp.Selection.MoveLeft(ref cha, ref Row1, ref Nothing);
+                        count = 2;
+                        this.wordApp.Selection.MoveLeft(ref character, ref count, ref Nothing);
                         this.wordApp.Selection.TypeText(name);
-                        Row1 = 1;
-                        this.wordApp.Selection.MoveRight(ref cha, ref Row1, ref Nothing);
+                        count = 1;
+                        this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                         this.wordApp.Selection.TypeText(nan);
-                        this.wordApp.Selection.MoveRight(ref cha, ref Row1, ref Nothing);
+                        this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                         this.wordApp.Selection.TypeText(nv);
-                        this.wordApp.Selection.MoveRight(ref cha, ref Row1, ref Nothing);
-                        this.wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
+                        this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
+                        this.wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
                     }
-                    Row1 = row;
-                    this.wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
+                    count = row;
+                    this.wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
                 }
                 catch
                 {
@@ -471,43 +471,43 @@ namespace DrawChartDLL.WordDLL
         public void SetGridColWidth(Selection sele)
         {
             object Nothing = System.Reflection.Missing.Value;
-            object cha = Word.WdUnits.wdCharacter;
-            object row5 = Word.WdUnits.wdLine;
-            object MoveDown = Word.WdMovementType.wdExtend;
-            object cell = Word.WdUnits.wdColumn;
+            object character = Word.WdUnits.wdCharacter;
+            object line = Word.WdUnits.wdLine;
+            object extend = Word.WdMovementType.wdExtend;
+            object column = Word.WdUnits.wdColumn;
 
             #region
-            object Row1 = 1;
+            object count = 1;
             sele.Tables[1].Columns[1].PreferredWidthType = WdPreferredWidthType.wdPreferredWidthPoints;
             sele.Tables[1].Columns[1].PreferredWidth = wordApp.CentimetersToPoints(2f);
-            sele.Move(ref cell, ref Row1);
+            sele.Move(ref column, ref count);
             sele.Columns.PreferredWidthType = WdPreferredWidthType.wdPreferredWidthPoints;
             sele.Columns.PreferredWidth = wordApp.CentimetersToPoints(2f);
-            sele.Move(ref cell, ref Row1);
+            sele.Move(ref column, ref count);
             sele.Columns.PreferredWidthType = WdPreferredWidthType.wdPreferredWidthPoints;
             sele.Columns.PreferredWidth = wordApp.CentimetersToPoints(2f);
-            sele.Move(ref cell, ref Row1);
+            sele.Move(ref column, ref count);
             sele.Columns.PreferredWidthType = WdPreferredWidthType.wdPreferredWidthPoints;
             sele.Columns.PreferredWidth = wordApp.CentimetersToPoints(1.5f);
-            sele.Move(ref cell, ref Row1);
+            sele.Move(ref column, ref count);
             sele.Columns.PreferredWidthType = WdPreferredWidthType.wdPreferredWidthPoints;
             sele.Columns.PreferredWidth = wordApp.CentimetersToPoints(1.5f);
-            sele.Move(ref cell, ref Row1);
+            sele.Move(ref column, ref count);
             sele.Columns.PreferredWidthType = WdPreferredWidthType.wdPreferredWidthPoints;
             sele.Columns.PreferredWidth = wordApp.CentimetersToPoints(1.5f);
-            sele.Move(ref cell, ref Row1);
+            sele.Move(ref column, ref count);
             sele.Columns.PreferredWidthType = WdPreferredWidthType.wdPreferredWidthPoints;
             sele.Columns.PreferredWidth = wordApp.CentimetersToPoints(1.5f);
-            sele.Move(ref cell, ref Row1);
+            sele.Move(ref column, ref count);
             sele.Columns.PreferredWidthType = WdPreferredWidthType.wdPreferredWidthPoints;
             sele.Columns.PreferredWidth = wordApp.CentimetersToPoints(1.5f);
-            sele.Move(ref cell, ref Row1);
+            sele.Move(ref column, ref count);
             sele.Columns.PreferredWidthType = WdPreferredWidthType.wdPreferredWidthPoints;
             sele.Columns.PreferredWidth = wordApp.CentimetersToPoints(1.5f);
-            sele.Move(ref cell, ref Row1);
+            sele.Move(ref column, ref count);
             sele.Columns.PreferredWidthType = WdPreferredWidthType.wdPreferredWidthPoints;
             sele.Columns.PreferredWidth = wordApp.CentimetersToPoints(2f);
-            sele.Move(ref cell, ref Row1);
+            sele.Move(ref column, ref count);
             sele.Columns.PreferredWidthType = WdPreferredWidthType.wdPreferredWidthPoints;
             sele.Columns.PreferredWidth = wordApp.CentimetersToPoints(2f);
             #endregion
@@ -525,56 +525,56 @@ namespace DrawChartDLL.WordDLL
             object Row = row;
             Table tablesig = wordApp.Selection.Tables.Add(sele.Range, row, col, ref Nothing, ref Nothing);
             #region 划表
-            object Row1 = 2;
+            object count = 2;
             // Only the outer border gets the dash-dot style. Inner lines keep Word's default.
             wordApp.Selection.Borders.OutsideLineStyle = WdLineStyle.wdLineStyleDashDot;
-            object unit = Word.WdUnits.wdCharacter;
-            object row5 = Word.WdUnits.wdLine;
-            object MoveDown = Word.WdMovementType.wdExtend;
-            wordApp.Selection.MoveRight(ref unit, ref Row1, ref MoveDown);
+            object character = Word.WdUnits.wdCharacter;
+            object line = Word.WdUnits.wdLine;
+            object extend = Word.WdMovementType.wdExtend;
+            wordApp.Selection.MoveRight(ref character, ref count, ref extend);
             wordApp.Selection.Cells.Merge();
             wordApp.Selection.TypeText("年龄组");
             wordApp.Selection.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;    //转换为中垂直居中对齐
-            Row1 = 3;
-            wordApp.Selection.MoveLeft(ref unit, ref Row1, ref Nothing);
-            Row1 = 1;
-            wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
-            Row1 = 2;
-            wordApp.Selection.MoveDown(ref row5, ref Row1, ref MoveDown);
+            count = 3;
+            wordApp.Selection.MoveLeft(ref character, ref count, ref Nothing);
+            count = 1;
+            wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
+            count = 2;
+            wordApp.Selection.MoveDown(ref line, ref count, ref extend);
             wordApp.Selection.Cells.Merge();
             wordApp.Selection.TypeText("  ");
             wordApp.Selection.TypeParagraph();
             wordApp.Selection.TypeText("人数");
-            Row1 = 1;
-            wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+            count = 1;
+            wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
             wordApp.Selection.TypeText("男");
-            Row1 = 1;
-            wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
+            count = 1;
+            wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
             wordApp.Selection.TypeText("女");
-            wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
+            wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
             wordApp.Selection.TypeText("合计");
-            Row1 = 1;
-            wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+            count = 1;
+            wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
             // Up 3 lines brings the cursor back to the header row for the age-band labels.
-            Row1 = 3;
-            wordApp.Selection.MoveUp(ref row5, ref Row1, ref Nothing);
+            count = 3;
+            wordApp.Selection.MoveUp(ref line, ref count, ref Nothing);
             wordApp.Selection.TypeText("<30");
-            Row1 = 1;
-            wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+            count = 1;
+            wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
             wordApp.Selection.TypeText("30-39");
-            wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+            wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
             wordApp.Selection.TypeText("40-49");
-            wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+            wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
             wordApp.Selection.TypeText("50-59");
-            wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+            wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
             wordApp.Selection.TypeText("60-69");
-            wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+            wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
             wordApp.Selection.TypeText(">=70");
-            wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
+            wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
             // Passing Missing as the unit moves by Word's default unit. The 5 steps are meant to
             // return the cursor to the start of the next row.
-            Row1 = 5;
-            wordApp.Selection.MoveLeft(ref Nothing, ref Row1, ref Nothing);
+            count = 5;
+            wordApp.Selection.MoveLeft(ref Nothing, ref count, ref Nothing);
             #endregion
             string name = "";
             string nan = "";
@@ -593,23 +593,23 @@ namespace DrawChartDLL.WordDLL
                 iBeizFuchan = dt.Rows[i][5].ToString().Trim();
                 age = dt.Rows[i][6].ToString().Trim();
 
-                Row1 = 1;
+                count = 1;
                 this.wordApp.Selection.TypeText(name);
-                this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                 this.wordApp.Selection.TypeText(nan);
-                this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                 this.wordApp.Selection.TypeText(nv);
-                this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                 this.wordApp.Selection.TypeText(iBeizYwan);
-                this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                 this.wordApp.Selection.TypeText(iBeizFuchan);
-                this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                 this.wordApp.Selection.TypeText(age);
 
 
-                this.wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
-                Row1 = 5;
-                this.wordApp.Selection.MoveLeft(ref Nothing, ref Row1, ref Nothing);
+                this.wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
+                count = 5;
+                this.wordApp.Selection.MoveLeft(ref Nothing, ref count, ref Nothing);
                 name = "";
                 nan = "";
                 nv = "";
@@ -620,8 +620,8 @@ namespace DrawChartDLL.WordDLL
 
             // Leaves the table by moving down row lines, so that following text is placed after
             // it.
-            Row1 = row;
-            wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
+            count = row;
+            wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
         }
 
         /// <summary>
@@ -826,15 +826,15 @@ namespace DrawChartDLL.WordDLL
 
             WdBaselineAlignment baseline = WdBaselineAlignment.wdBaselineAlignAuto;
 
-            wordApp.Selection.ParagraphFormat.LeftIndent = wordApp.CentimetersToPoints((float)0);
+            wordApp.Selection.ParagraphFormat.LeftIndent = wordApp.CentimetersToPoints(0f);
             //主体格式.段落.左缩进量——字符
-            wordApp.Selection.ParagraphFormat.RightIndent = wordApp.CentimetersToPoints((float)0);
+            wordApp.Selection.ParagraphFormat.RightIndent = wordApp.CentimetersToPoints(0f);
             //主体格式.段落.右缩进量——字符
             wordApp.Selection.ParagraphFormat.LineSpacingRule = WdLineSpacing.wdLineSpaceSingle;
 
             wordApp.Selection.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
 
-            wordApp.Selection.ParagraphFormat.FirstLineIndent = wordApp.CentimetersToPoints((float)0);
+            wordApp.Selection.ParagraphFormat.FirstLineIndent = wordApp.CentimetersToPoints(0f);
             wordApp.Selection.ParagraphFormat.OutlineLevel = WdOutlineLevel.wdOutlineLevel5;
 
             wordApp.Selection.ParagraphFormat.BaseLineAlignment = baseline;
@@ -853,17 +853,17 @@ namespace DrawChartDLL.WordDLL
             wordApp.ActiveDocument.PageSetup.LineNumbering.Active = vbfalse;
             wordApp.ActiveDocument.PageSetup.Orientation = WdOrientation.wdOrientPortrait;
 
-            wordApp.ActiveDocument.PageSetup.TopMargin = wordApp.CentimetersToPoints((float)2.54);
-            wordApp.ActiveDocument.PageSetup.BottomMargin = wordApp.CentimetersToPoints((float)1.6);
-            wordApp.ActiveDocument.PageSetup.LeftMargin = wordApp.CentimetersToPoints((float)2.4);
-            wordApp.ActiveDocument.PageSetup.RightMargin = wordApp.CentimetersToPoints((float)2.4);
+            wordApp.ActiveDocument.PageSetup.TopMargin = wordApp.CentimetersToPoints(2.54f);
+            wordApp.ActiveDocument.PageSetup.BottomMargin = wordApp.CentimetersToPoints(1.6f);
+            wordApp.ActiveDocument.PageSetup.LeftMargin = wordApp.CentimetersToPoints(2.4f);
+            wordApp.ActiveDocument.PageSetup.RightMargin = wordApp.CentimetersToPoints(2.4f);
             wordApp.ActiveDocument.PageSetup.Gutter = wordApp.CentimetersToPoints(0);
 
-            wordApp.ActiveDocument.PageSetup.HeaderDistance = wordApp.CentimetersToPoints((float)1.5);
-            wordApp.ActiveDocument.PageSetup.FooterDistance = wordApp.CentimetersToPoints((float)1.75);
+            wordApp.ActiveDocument.PageSetup.HeaderDistance = wordApp.CentimetersToPoints(1.5f);
+            wordApp.ActiveDocument.PageSetup.FooterDistance = wordApp.CentimetersToPoints(1.75f);
 
-            wordApp.ActiveDocument.PageSetup.PageHeight = wordApp.CentimetersToPoints((float)29.7);
-            wordApp.ActiveDocument.PageSetup.PageWidth = wordApp.CentimetersToPoints((float)21);
+            wordApp.ActiveDocument.PageSetup.PageHeight = wordApp.CentimetersToPoints(29.7f);
+            wordApp.ActiveDocument.PageSetup.PageWidth = wordApp.CentimetersToPoints(21f);
         }
         /// <summary>
         /// 处式状态栏
@@ -987,77 +987,77 @@ namespace DrawChartDLL.WordDLL
         /// <param name="col"></param>
         public void DrawGridTest(System.Data.DataTable dt, Selection sele, int row, int col)
         {
-            object unit = Word.WdUnits.wdCharacter;
+            object character = Word.WdUnits.wdCharacter;
             object Nothing = System.Reflection.Missing.Value;
-            object cha = Word.WdUnits.wdCell;
-            object row5 = Word.WdUnits.wdLine;
-            object MoveDown = Word.WdMovementType.wdExtend;
+            object cell = Word.WdUnits.wdCell;
+            object line = Word.WdUnits.wdLine;
+            object extend = Word.WdMovementType.wdExtend;
             object Row = row;
-            object cell = Word.WdUnits.wdColumn;
+            object column = Word.WdUnits.wdColumn;
 
             object AutoFitBeh = Word.WdAutoFitBehavior.wdAutoFitContent;
             object DefTableBeh = Word.WdDefaultTableBehavior.wdWord9TableBehavior;
             this.wordApp.Selection.Tables.Add(sele.Range, row, col, ref Nothing, ref Nothing);
             #region 划表
-            object Row1;
+            object count;
             try
             {
-            Row1 = 2;
-            this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref MoveDown);
+            count = 2;
+            this.wordApp.Selection.MoveRight(ref character, ref count, ref extend);
             this.wordApp.Selection.Cells.Merge();
             this.wordApp.Selection.TypeText("年龄组");
             this.wordApp.Selection.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;    //转换为中垂直居中对齐
-            Row1 = 3;
-            this.wordApp.Selection.MoveLeft(ref unit, ref Row1, ref Nothing);
-            Row1 = 1;
-            this.wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
-            Row1 = 2;
-            this.wordApp.Selection.MoveDown(ref row5, ref Row1, ref MoveDown);
+            count = 3;
+            this.wordApp.Selection.MoveLeft(ref character, ref count, ref Nothing);
+            count = 1;
+            this.wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
+            count = 2;
+            this.wordApp.Selection.MoveDown(ref line, ref count, ref extend);
             this.wordApp.Selection.Cells.Merge();
             this.wordApp.Selection.TypeText("  ");
             this.wordApp.Selection.TypeParagraph();
             this.wordApp.Selection.TypeText("人数");
-            Row1 = 1;
-            this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+            count = 1;
+            this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
             this.wordApp.Selection.TypeText("男");
-            Row1 = 1;
-            this.wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
+            count = 1;
+            this.wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
             this.wordApp.Selection.TypeText("女");
-            this.wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
+            this.wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
             this.wordApp.Selection.TypeText("合计");
-            this.wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
-            this.wordApp.Selection.MoveLeft(ref unit, ref Row1, ref Nothing);
-            Row1 = 2;
-            this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref MoveDown);
+            this.wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
+            this.wordApp.Selection.MoveLeft(ref character, ref count, ref Nothing);
+            count = 2;
+            this.wordApp.Selection.MoveRight(ref character, ref count, ref extend);
             this.wordApp.Selection.Cells.Merge();
             this.wordApp.Selection.TypeText("发病率%");
             this.wordApp.Selection.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;    //转换为中垂直居中对齐
-            Row1 = 1;
-            this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
-            Row1 = 4;
-            this.wordApp.Selection.MoveUp(ref row5, ref Row1, ref Nothing);
+            count = 1;
+            this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
+            count = 4;
+            this.wordApp.Selection.MoveUp(ref line, ref count, ref Nothing);
             this.wordApp.Selection.TypeText("<30");
-            Row1 = 1;
-            this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+            count = 1;
+            this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
             this.wordApp.Selection.TypeText("30-39");
-            this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+            this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
             this.wordApp.Selection.TypeText("40-49");
-            this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+            this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
             this.wordApp.Selection.TypeText("50-59");
-            this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+            this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
             this.wordApp.Selection.TypeText("60-69");
-            this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+            this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
             this.wordApp.Selection.TypeText(">=70");
-            this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+            this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
             this.wordApp.Selection.TypeText("合计");
-            this.wordApp.Selection.MoveUp(ref row5, ref Row1, ref Nothing);
-            this.wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
-            this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+            this.wordApp.Selection.MoveUp(ref line, ref count, ref Nothing);
+            this.wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
+            this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
             this.wordApp.Selection.TypeText("发病率%");
             this.wordApp.Selection.Font.Size = 11;
-            this.wordApp.Selection.MoveRight(ref cha, ref Nothing, ref Nothing);
-            this.wordApp.Selection.MoveRight(ref cha, ref Nothing, ref Nothing);
-            this.wordApp.Selection.MoveRight(ref cha, ref Nothing, ref Nothing);
+            this.wordApp.Selection.MoveRight(ref cell, ref Nothing, ref Nothing);
+            this.wordApp.Selection.MoveRight(ref cell, ref Nothing, ref Nothing);
+            this.wordApp.Selection.MoveRight(ref cell, ref Nothing, ref Nothing);
             #endregion
                     string name = "";
                     string iZY = "";
@@ -1085,36 +1085,36 @@ namespace DrawChartDLL.WordDLL
                             iBeizChuantongyao = iBeizChuantongyao + "%";
                         }
 
-                        Row1 = 1;
+                        count = 1;
                         this.wordApp.Selection.TypeText(name);
-                        this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                        this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                         this.wordApp.Selection.TypeText(iZY);
-                        this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                        this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                         this.wordApp.Selection.TypeText(iZYQ);
-                        this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                        this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                         this.wordApp.Selection.TypeText(ZyBe);
-                        this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                        this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                         this.wordApp.Selection.TypeText(iBeizYwan);
-                        this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                        this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                         this.wordApp.Selection.TypeText(iBeizFuchan);
-                        this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                        this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                         this.wordApp.Selection.TypeText(iBeizPijingwan);
-                        this.wordApp.Selection.MoveRight(ref unit, ref Row1, ref Nothing);
+                        this.wordApp.Selection.MoveRight(ref character, ref count, ref Nothing);
                         this.wordApp.Selection.TypeText(iBeizChuantongyao);
                         if (i <= 1)
                         {
-                            this.wordApp.Selection.MoveRight(ref cha, ref Nothing, ref Nothing);
-                            this.wordApp.Selection.MoveRight(ref cha, ref Nothing, ref Nothing);
-                            this.wordApp.Selection.MoveRight(ref cha, ref Nothing, ref Nothing);
+                            this.wordApp.Selection.MoveRight(ref cell, ref Nothing, ref Nothing);
+                            this.wordApp.Selection.MoveRight(ref cell, ref Nothing, ref Nothing);
+                            this.wordApp.Selection.MoveRight(ref cell, ref Nothing, ref Nothing);
                         }
                         else if (i == 2)
                         {
-                            this.wordApp.Selection.MoveRight(ref cha, ref Nothing, ref Nothing);
-                            this.wordApp.Selection.MoveRight(ref cha, ref Nothing, ref Nothing);
+                            this.wordApp.Selection.MoveRight(ref cell, ref Nothing, ref Nothing);
+                            this.wordApp.Selection.MoveRight(ref cell, ref Nothing, ref Nothing);
                         }
                         else
                         {
-                            this.wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
+                            this.wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
                         }
                         name = "";
                         iZY = "";
@@ -1125,13 +1125,13 @@ namespace DrawChartDLL.WordDLL
                         iBeizPijingwan = "";
                         iBeizChuantongyao = "";
                     }
-                    Row1 = Row;
+                    count = Row;
                 }
             }
             catch (Exception)
             {
-                Row1 = 5;
-                this.wordApp.Selection.MoveDown(ref row5, ref Row1, ref Nothing);
+                count = 5;
+                this.wordApp.Selection.MoveDown(ref line, ref count, ref Nothing);
             }
         }
         /// <summary>
