@@ -160,12 +160,12 @@ namespace DrawChartDLL
                     // drawn at height - 17, about three pixels below the row's top edge.
                     height += grdHegt;   //为每行数据预留出20的高度
 
-                    int heigt1 = 0;      //每个项目占父格高的距离
-                    int heigt2 = 0;
-                    int heigt3 = 0;
-                    int heigt4 = 0;
-                    int heigt5 = 0;
-                    int heigt6 = 0;
+                    int textX1 = 0;      //每个项目占父格高的距离
+                    int textX2 = 0;
+                    int textX3 = 0;
+                    int textX4 = 0;
+                    int textX5 = 0;
+                    int textX6 = 0;
                     string titText = "";
                     string xzText = "";
                     string zccText = "";
@@ -181,14 +181,14 @@ namespace DrawChartDLL
                         jhblText = illInfoTb.Rows[i]["YJMB"].ToString().Trim();      //>25%(25Kg)
                         gsPJText = illInfoTb.Rows[i]["GSPJ"].ToString().Trim();
 
-                        // Only heigt5 and heigt6 are used below, as the x positions of the target
+                        // Only textX5 and textX6 are used below, as the x positions of the target
                         // and after-improvement texts.
-                        heigt1 = PublicManager.Center(40, 170, titText);       //项目
-                        heigt2 = PublicManager.Center(170, 300, xzText);       //现在情况
-                        heigt3 = PublicManager.Center(320, 450, zccText);       //正常参考值
-                        heigt4 = PublicManager.Center(480, 590, pjText);       //因素评价
-                        heigt5 = PublicManager.Center(590, 710, jhblText);       //预计可改善目标
-                        heigt6 = PublicManager.Center(710, 785, gsPJText);    //改善后评价
+                        textX1 = PublicManager.Center(40, 170, titText);       //项目
+                        textX2 = PublicManager.Center(170, 300, xzText);       //现在情况
+                        textX3 = PublicManager.Center(320, 450, zccText);       //正常参考值
+                        textX4 = PublicManager.Center(480, 590, pjText);       //因素评价
+                        textX5 = PublicManager.Center(590, 710, jhblText);       //预计可改善目标
+                        textX6 = PublicManager.Center(710, 785, gsPJText);    //改善后评价
                     }
 
                     int lineHeight = 17;
@@ -227,8 +227,8 @@ namespace DrawChartDLL
                                 {
                                     // The after-improvement text goes on the first line only, even
                                     // when the target wraps.
-                                    gra.DrawString(gsPJText, fReportContent, brush, heigt6, height - lineHeight);   //改善后
-                                    gra.DrawString(tempJhbl[t], fReportContent, brush, heigt5, height - lineHeight);   //计划
+                                    gra.DrawString(gsPJText, fReportContent, brush, textX6, height - lineHeight);   //改善后
+                                    gra.DrawString(tempJhbl[t], fReportContent, brush, textX5, height - lineHeight);   //计划
                                     // A second non-empty piece makes the row 15 pixels taller
                                     // before it is drawn, so the next loop pass writes it in the
                                     // extra space.
@@ -258,9 +258,9 @@ namespace DrawChartDLL
                                     }
                                     // Each wrapped piece is centred on its own width, not the
                                     // width of the whole text.
-                                    heigt5 = PublicManager.Center(590, 710, tempJhbl[t]);            //计划改善量
+                                    textX5 = PublicManager.Center(590, 710, tempJhbl[t]);            //计划改善量
                                     gra.DrawString(tempJhbl[t], fReportContent,
-                                                    brush, heigt5, height - lineHeight);   //预计改善量
+                                                    brush, textX5, height - lineHeight);   //预计改善量
                                     gra.DrawLine(pen, x, height - grdHegt, x, height);//绘制竖行
                                     gra.DrawLine(pen, 785, height - grdHegt, 785, height);
 
@@ -270,8 +270,8 @@ namespace DrawChartDLL
                     }
                     else
                     {
-                        gra.DrawString(jhblText, fReportContent, brush, heigt5, height - lineHeight);   //预计改善量
-                        gra.DrawString(gsPJText, fReportContent, brush, heigt6, height - lineHeight);   //改善后
+                        gra.DrawString(jhblText, fReportContent, brush, textX5, height - lineHeight);   //预计改善量
+                        gra.DrawString(gsPJText, fReportContent, brush, textX6, height - lineHeight);   //改善后
                     }
                 }
             }
@@ -332,10 +332,10 @@ namespace DrawChartDLL
             gra.DrawLine(grdLinePen, 160, h, 160, grdY + 65);   //绘制表格竖线
             gra.DrawLine(grdLinePen, 260, h, 260, grdY + 65);
             gra.DrawLine(grdLinePen, 380, h, 380, grdY + 65);
-            int heigt1 = 0;
-            int heigt2 = 0;
-            int heigt3 = 0;
-            int heigt4 = 0;
+            int textX1 = 0;
+            int textX2 = 0;
+            int textX3 = 0;
+            int textX4 = 0;
             //绘制评价表格表头
             grdY += 15;
             // Replaces the shared font field, so text drawn later with font uses this face instead
@@ -377,23 +377,23 @@ namespace DrawChartDLL
                 YSText = illInfoTb.Rows[i]["YS"].ToString().Trim();         //因素
                 // These centre values are not used; text is centred through sf and the column
                 // rectangle.
-                heigt1 = PublicManager.Center(40, 160, YSText);            //因素
+                textX1 = PublicManager.Center(40, 160, YSText);            //因素
                 // Text is drawn 15 pixels above the row's new bottom, i.e. 5 pixels below its top.
                 gra.DrawString(YSText, font2, Brushes.Black,
                                    new RectangleF(40, grdY - 15, 120, 20), sf);    //因素
 
                 XZQKText = illInfoTb.Rows[i]["XZQK"].ToString().Trim();        //现状
-                heigt2 = PublicManager.Center(160, 260, XZQKText);            //现状
+                textX2 = PublicManager.Center(160, 260, XZQKText);            //现状
                 gra.DrawString(XZQKText, font2, Brushes.Black,
                                    new RectangleF(160, grdY - 15, 100, 20), sf);   //现状
 
                 ZCCKZText = illInfoTb.Rows[i]["ZCCKZ"].ToString().Trim();      //参考正常值
-                heigt3 = PublicManager.Center(260, 380, ZCCKZText);              //参考正常值
+                textX3 = PublicManager.Center(260, 380, ZCCKZText);              //参考正常值
                 gra.DrawString(ZCCKZText, font2, Brushes.Black,
                                    new RectangleF(260, grdY - 15, 120, 20), sf);   //参考
 
                 PJText = illInfoTb.Rows[i]["PJ"].ToString().Trim();            //因素评价
-                heigt4 = PublicManager.Center(380, 460, PJText);               //因素评价
+                textX4 = PublicManager.Center(380, 460, PJText);               //因素评价
                 gra.DrawString(PJText, font2, Brushes.Black,     //因素评价
                                   new RectangleF(380, grdY - 15, 80, 20), sf);
             }
@@ -422,9 +422,9 @@ namespace DrawChartDLL
             gra.DrawRectangle(grdLinePen, 470, grdY, 315, 35);
             gra.FillRectangle(new SolidBrush(color), new RectangleF(470 + 1, grdY + 1, 314, 34));
             grdY += 15;
-            int heigt1 = 0;
-            int heigt2 = 0;
-            int heigt3 = 0;
+            int textX1 = 0;
+            int textX2 = 0;
+            int textX3 = 0;
             StringFormat sfLineFmt = new StringFormat();
             sfLineFmt.Alignment = StringAlignment.Center;
             gra.DrawString("其它因素", font, Brushes.Black, 500, grdY);                //因素
@@ -457,11 +457,11 @@ namespace DrawChartDLL
                 YSText = OtherInfoTb.Rows[i]["QTYS"].ToString().Trim();         //因素
                 jieguoText = OtherInfoTb.Rows[i]["JieGuo"].ToString().Trim();        //结果
                 PJText = OtherInfoTb.Rows[i]["PJ"].ToString().Trim();       //因素评价
-                // Only heigt3 is used: the evaluation column is drawn left-aligned at this x
+                // Only textX3 is used: the evaluation column is drawn left-aligned at this x
                 // rather than centred in a rectangle.
-                heigt1 = PublicManager.Center(470, 630, YSText);      //因素
-                heigt2 = PublicManager.Center(600, 680, jieguoText);        //结果
-                heigt3 = PublicManager.Center(680, 785, PJText);       //因素评价
+                textX1 = PublicManager.Center(470, 630, YSText);      //因素
+                textX2 = PublicManager.Center(600, 680, jieguoText);        //结果
+                textX3 = PublicManager.Center(680, 785, PJText);       //因素评价
 
                 gra.DrawString(YSText, font2, Brushes.Black,
                               new RectangleF(470, tempY - 15, 140, 20), sf);     //因素
@@ -469,7 +469,7 @@ namespace DrawChartDLL
                 gra.DrawString(jieguoText, font2, Brushes.Black,
                               new RectangleF(600, tempY - 15, 80, 20), sf);     //结果
 
-                gra.DrawString(PJText, font2, Brushes.Black, heigt3, tempY - 15);      //因素评价
+                gra.DrawString(PJText, font2, Brushes.Black, textX3, tempY - 15);      //因素评价
             }
             // Pads with empty bordered rows until both tables have the same row count, so the two
             // halves end at the same y; a longer right table is not trimmed.
@@ -538,9 +538,9 @@ namespace DrawChartDLL
                     string advice = "";
                     string jihuaPJ = "";
                     string yzbz = "";
-                    int heigt1 = 0;
-                    int heigt2 = 0;
-                    int heigt3 = 0;
+                    int textX1 = 0;
+                    int textX2 = 0;
+                    int textX3 = 0;
                     Title = liveInfoTb.Rows[i]["TITLE"].ToString().Trim();
                     UnReasonableName = liveInfoTb.Rows[i]["SECOND"].ToString().Trim();
                     Act = liveInfoTb.Rows[i]["FIRST"].ToString().Trim();
@@ -549,9 +549,9 @@ namespace DrawChartDLL
                     // Not trimmed, unlike the other fields, so leading or trailing spaces count
                     // toward the 11-character line length.
                     yzbz = liveInfoTb.Rows[i]["YZBZ"].ToString();
-                    heigt1 = PublicManager.Center(145, 195, UnReasonableName);       //不合理生活方式
-                    heigt2 = PublicManager.Center(195, 265, Act);       //不健康生活方式
-                    heigt3 = PublicManager.Center(x2, x3, advice);    //因素评价
+                    textX1 = PublicManager.Center(145, 195, UnReasonableName);       //不合理生活方式
+                    textX2 = PublicManager.Center(195, 265, Act);       //不健康生活方式
+                    textX3 = PublicManager.Center(x2, x3, advice);    //因素评价
                     //绘制表体
                     int counts = 745;
                     int lineHeight = 21;
@@ -799,10 +799,10 @@ namespace DrawChartDLL
                     string advice = "";
                     string juTiJH = "";
                     string juTiYZBZ = "";
-                    int heigt1 = 0;
-                    int heigt2 = 0;
-                    int heigt3 = 0;
-                    int heigt4 = 0;
+                    int textX1 = 0;
+                    int textX2 = 0;
+                    int textX3 = 0;
+                    int textX4 = 0;
                     if (otherInfoTb != null)
                     {
                         Title = otherInfoTb.Rows[i]["TITLE"].ToString().Trim();
@@ -811,10 +811,10 @@ namespace DrawChartDLL
                         advice = otherInfoTb.Rows[i]["RESULE"].ToString().Trim();
                         juTiJH = otherInfoTb.Rows[i]["ADVICE"].ToString().Trim();
                         juTiYZBZ = otherInfoTb.Rows[i]["YZBZ"].ToString();
-                        heigt1 = PublicManager.Center(40, x, Title);        //不合理生活方式
-                        heigt2 = PublicManager.Center(145, 195, unReasonable);       //不健康生活方式
-                        heigt3 = PublicManager.Center(195, 265, act);       //不健康生活方式
-                        heigt4 = PublicManager.Center(x2, x3, advice);    //因素评价
+                        textX1 = PublicManager.Center(40, x, Title);        //不合理生活方式
+                        textX2 = PublicManager.Center(145, 195, unReasonable);       //不健康生活方式
+                        textX3 = PublicManager.Center(195, 265, act);       //不健康生活方式
+                        textX4 = PublicManager.Center(x2, x3, advice);    //因素评价
                     }
                     int lineHeight = 21;
                     int temp1 = 0;
@@ -1039,12 +1039,12 @@ namespace DrawChartDLL
 
                     height += grdHegt;   //为每行数据预留出20的高度
 
-                    int heigt1 = 0;      //每个项目占父格高的距离
-                    int heigt2 = 0;
-                    int heigt3 = 0;
-                    int heigt4 = 0;
-                    int heigt5 = 0;
-                    int heigt6 = 0;
+                    int textX1 = 0;      //每个项目占父格高的距离
+                    int textX2 = 0;
+                    int textX3 = 0;
+                    int textX4 = 0;
+                    int textX5 = 0;
+                    int textX6 = 0;
                     string titText = "";
                     string xzText = "";
                     string zccText = "";
@@ -1060,12 +1060,12 @@ namespace DrawChartDLL
                         jhblText = illInfoTb.Rows[i]["YJMB"].ToString().Trim();      //>25%(25Kg)
                         gsPJText = illInfoTb.Rows[i]["GSPJ"].ToString().Trim();
 
-                        heigt1 = PublicManager.Center(40, 170, titText);       //项目
-                        heigt2 = PublicManager.Center(170, 300, xzText);       //现在情况
-                        heigt3 = PublicManager.Center(320, 450, zccText);       //正常参考值
-                        heigt4 = PublicManager.Center(480, 590, pjText);       //因素评价
-                        heigt5 = PublicManager.Center(590, 710, jhblText);       //预计可改善目标
-                        heigt6 = PublicManager.Center(710, 785, gsPJText);    //改善后评价
+                        textX1 = PublicManager.Center(40, 170, titText);       //项目
+                        textX2 = PublicManager.Center(170, 300, xzText);       //现在情况
+                        textX3 = PublicManager.Center(320, 450, zccText);       //正常参考值
+                        textX4 = PublicManager.Center(480, 590, pjText);       //因素评价
+                        textX5 = PublicManager.Center(590, 710, jhblText);       //预计可改善目标
+                        textX6 = PublicManager.Center(710, 785, gsPJText);    //改善后评价
                     }
 
                     int lineHeight = 17;
@@ -1097,8 +1097,8 @@ namespace DrawChartDLL
                             {
                                 if (j == 0)
                                 {
-                                    gra.DrawString(gsPJText, fReportContent, blankSB, heigt6, height - lineHeight);//改善后
-                                    gra.DrawString(jhJH[j], fReportContent, blankSB, heigt5, height - lineHeight);   //计划
+                                    gra.DrawString(gsPJText, fReportContent, blankSB, textX6, height - lineHeight);//改善后
+                                    gra.DrawString(jhJH[j], fReportContent, blankSB, textX5, height - lineHeight);   //计划
                                     if (jhJH.Length > 1)
                                     {
                                         if (jhJH[1] != null && jhJH[1] != "")
@@ -1119,9 +1119,9 @@ namespace DrawChartDLL
                                     {
                                         gra.FillRectangle(hongSB, x, height - 15, temps - 1, grdHegt - 5);
                                     }
-                                    heigt5 = PublicManager.Center(590, 710, jhJH[j]);            //计划改善量
+                                    textX5 = PublicManager.Center(590, 710, jhJH[j]);            //计划改善量
                                     gra.DrawString(jhJH[j], fReportContent, blankSB,
-                                         heigt5, height - lineHeight);   //预计改善量
+                                         textX5, height - lineHeight);   //预计改善量
                                     gra.DrawLine(grdLinePen, x, height - 20, x, height);//绘制竖行
                                     gra.DrawLine(grdLinePen, 785, height - 20, 785, height);
                                 }
@@ -1130,8 +1130,8 @@ namespace DrawChartDLL
                     }
                     else
                     {
-                        gra.DrawString(jhblText, fReportContent, blankSB, heigt5, height - lineHeight);   //预计改善量
-                        gra.DrawString(gsPJText, fReportContent, blankSB, heigt6, height - lineHeight);   //改善后
+                        gra.DrawString(jhblText, fReportContent, blankSB, textX5, height - lineHeight);   //预计改善量
+                        gra.DrawString(gsPJText, fReportContent, blankSB, textX6, height - lineHeight);   //改善后
                     }
                 }
             }
