@@ -53,9 +53,8 @@ namespace DrawChartDLL
         private DataTable nzzInfoTb;
 
         /// <summary>
-        /// Starts as an empty table rather than null. DrawFourChart and DrawChartResult only skip
-        /// the ten-year chart when this is null, so a caller must either fill it with at least one
-        /// row or set it to null.
+        /// Starts as an empty table rather than null. DrawFourChart and DrawChartResult treat an
+        /// empty table like null: the ten-year chart draws an empty frame and no sentence.
         /// </summary>
         public DataTable TenYearTable = new DataTable();
 
