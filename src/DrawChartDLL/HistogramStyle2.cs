@@ -1289,10 +1289,10 @@ namespace DrawChartDLL
         {
             Font f3 = new Font("楷体", 8f);
 
-            int gd2 = 0;
-            int width = 0;
-            width = grdX;
-            gd2 = grdY + 15;
+            int y = 0;
+            int x = 0;
+            x = grdX;
+            y = grdY + 15;
 
 
             string gxyValueStr = "0";
@@ -1337,8 +1337,8 @@ namespace DrawChartDLL
                 {
                     if (ie.Current != null)
                     {
-                        gra.DrawString(ie.Current.ToString().Trim(), f3, sbBlack, width, gd2);
-                        gd2 = gd2 + 18;
+                        gra.DrawString(ie.Current.ToString().Trim(), f3, sbBlack, x, y);
+                        y = y + 18;
                     }
                 }
             }
@@ -1355,8 +1355,8 @@ namespace DrawChartDLL
                     {
                         if (ie.Current != null)
                         {
-                            gra.DrawString(ie.Current.ToString().Trim(), f3, sbBlack, width, gd2);
-                            gd2 = gd2 + 18;
+                            gra.DrawString(ie.Current.ToString().Trim(), f3, sbBlack, x, y);
+                            y = y + 18;
                         }
                     }
                 }
@@ -1392,8 +1392,8 @@ namespace DrawChartDLL
                 {
                     if (ie2.Current != null)
                     {
-                        gra.DrawString(ie2.Current.ToString().Trim(), f3, sbBlack, width, gd2);
-                        gd2 = gd2 + 18;
+                        gra.DrawString(ie2.Current.ToString().Trim(), f3, sbBlack, x, y);
+                        y = y + 18;
                     }
                 }
             }
@@ -1410,8 +1410,8 @@ namespace DrawChartDLL
                     {
                         if (ie2.Current != null)
                         {
-                            gra.DrawString(ie2.Current.ToString().Trim(), f3, sbBlack, width, gd2);
-                            gd2 = gd2 + 18;
+                            gra.DrawString(ie2.Current.ToString().Trim(), f3, sbBlack, x, y);
+                            y = y + 18;
                         }
                     }
                 }
@@ -1452,8 +1452,8 @@ namespace DrawChartDLL
                     {
                         if (ie.Current != null)
                         {
-                            gra.DrawString(ie.Current.ToString().Trim(), f3, sbBlack, width, gd2);
-                            gd2 = gd2 + 18;
+                            gra.DrawString(ie.Current.ToString().Trim(), f3, sbBlack, x, y);
+                            y = y + 18;
                         }
                     }
                 }
@@ -1464,8 +1464,8 @@ namespace DrawChartDLL
                     // joined with stroke in the next block.
                     if (!isNcz)
                     {
-                        gra.DrawString(diseaseValue, f3, sbBlack, width, gd2);
-                        gd2 = gd2 + 18;
+                        gra.DrawString(diseaseValue, f3, sbBlack, x, y);
+                        y = y + 18;
                     }
                 }
 
@@ -1496,8 +1496,8 @@ namespace DrawChartDLL
                     {
                         if (ie.Current != null)
                         {
-                            gra.DrawString(ie.Current.ToString().Trim(), f3, sbBlack, width, gd2);
-                            gd2 = gd2 + 18;
+                            gra.DrawString(ie.Current.ToString().Trim(), f3, sbBlack, x, y);
+                            y = y + 18;
                         }
                     }
                 }
@@ -1512,8 +1512,8 @@ namespace DrawChartDLL
                         diseaseValue = diseaseValue + ",脑卒中。";
 
                     }
-                    gra.DrawString(diseaseValue, f3, sbBlack, width, gd2);
-                    gd2 = gd2 + 18;
+                    gra.DrawString(diseaseValue, f3, sbBlack, x, y);
+                    y = y + 18;
                 }
             }
             else
@@ -1546,8 +1546,8 @@ namespace DrawChartDLL
                     {
                         if (ie.Current != null)
                         {
-                            gra.DrawString(ie.Current.ToString().Trim(), f3, sbBlack, width, gd2);
-                            gd2 = gd2 + 18;
+                            gra.DrawString(ie.Current.ToString().Trim(), f3, sbBlack, x, y);
+                            y = y + 18;
                         }
                     }
                 }
@@ -1566,16 +1566,16 @@ namespace DrawChartDLL
                     {
                         drawcontext += "脑卒中";
                     }
-                    gra.DrawString(drawcontext, f3, sbBlack, width, gd2);
+                    gra.DrawString(drawcontext, f3, sbBlack, x, y);
                     // Only 8 pixels are added after this single line, not 18, so the returned
                     // position sits closer to it.
-                    gd2 = gd2 + 8;
+                    y = y + 8;
                 }
             }
             // The stored position is not read again inside this class. Callers use the returned
             // value.
-            grdLength = gd2;
-            return gd2;
+            grdLength = y;
+            return y;
         }
         #endregion
 
