@@ -603,8 +603,6 @@ namespace DrawChartDLL
                         gra.FillRectangle(new SolidBrush(Color.White), grdX, grdY + 1, counts - 1, grdHegt);
                     }
 
-                    int T1 = 0;
-                    T1 = PublicManager.Center(grdX, 145, Title);           //不合理生活方式
                     gra.DrawString(Title, fReportContent, Brushes.Black,
                                      new RectangleF(grdX, grdY + tempHeigt, 145 - grdX, 20), sf);
                     int temp16 = 16;
