@@ -319,7 +319,7 @@ namespace DrawChartDLL.PublicMethod
             // over 210 and "AB", size is 200, the midpoint is 100, and two upper-case letters each
             // subtract 5, giving 90.
             int size = over - 10 - start;
-            int s = start + Convert.ToInt32(size / 2);
+            int s = start + size / 2;
             x = s;
             // Texts longer than 5 characters are shifted 20 right before the per-character
             // pull-back, to offset the larger sum of subtractions.

@@ -44,7 +44,7 @@ namespace DrawChartDLL.WxysfxDLL
             //输出文字内容
             //输入项######################################################################################################################
             int titleWidth = 0;
-            int titleSartX = 0;
+            int titleStartX = 0;
             clr = Color.FromArgb(243, 239, 226);
             txtBrush2 = new SolidBrush(clr);
             // Rows is read before the null check inside the loop, so a null table throws here.
@@ -73,7 +73,7 @@ namespace DrawChartDLL.WxysfxDLL
                     //临床相关文字
                     clr = Color.FromArgb(206, 222, 160);
                     txtBrush2 = new SolidBrush(clr);
-                    gra.FillRectangle(txtBrush2, new RectangleF(40, iCurHeight, 740, 20)); ;
+                    gra.FillRectangle(txtBrush2, new RectangleF(40, iCurHeight, 740, 20));
                     gra.DrawString(title, f5, Brushes.Black, 42, iCurHeight + 5);
 
                     titleWidth = 740;
@@ -134,7 +134,7 @@ namespace DrawChartDLL.WxysfxDLL
                     clr = Color.FromArgb(243, 239, 226);
                     txtBrush2 = new SolidBrush(clr);
                     titleWidth = 530;
-                    titleSartX = 260;
+                    titleStartX = 260;
 
                     SizeF s = gra.MeasureString(val, f1, titleWidth, sf4);
                     float v = Convert.ToSingle(Convert.ToDecimal(s.Width) / Convert.ToDecimal(titleWidth));
@@ -144,7 +144,7 @@ namespace DrawChartDLL.WxysfxDLL
                         n += 1;
                     }
                     int ii = Convert.ToInt32(n * s.Height);
-                    RectangleF rect = new RectangleF(titleSartX, titleEnd, titleWidth, ii);
+                    RectangleF rect = new RectangleF(titleStartX, titleEnd, titleWidth, ii);
                     gra.DrawString(val, f1, Brushes.Black, rect, sf4);
                     titleEnd += Convert.ToInt32(rect.Height);
 
@@ -156,7 +156,7 @@ namespace DrawChartDLL.WxysfxDLL
                         n += 1;
                     }
                     ii = Convert.ToInt32(n * s.Height);
-                    rect = new RectangleF(titleSartX, titleEnd, titleWidth, ii);
+                    rect = new RectangleF(titleStartX, titleEnd, titleWidth, ii);
                     gra.DrawString(btxt, f1, Brushes.Black, rect, sf4);
                     titleEnd += Convert.ToInt32(rect.Height);
 
@@ -164,7 +164,7 @@ namespace DrawChartDLL.WxysfxDLL
                     // known only once both texts are measured.
                     gra.FillRectangle(txtBrush2, new RectangleF(40, titleStart - 4, 210, titleEnd - titleStart));
                     // Shifted up 10 so a one-line title sits near the vertical centre of the cell.
-                    int titleMid = titleStart + Convert.ToInt32((titleEnd - titleStart) / 2) - 10;
+                    int titleMid = titleStart + (titleEnd - titleStart) / 2 - 10;
                     RectangleF rf1 = new RectangleF(40, titleMid, 210, titleEnd - titleStart);
                     gra.DrawString(title, f5, Brushes.Black, rf1, sf);
 
@@ -203,7 +203,7 @@ namespace DrawChartDLL.WxysfxDLL
             //输出文字内容
             //输入项######################################################################################################################
             int titleWidth = 0;
-            int titleSartX = 0;
+            int titleStartX = 0;
             clr = Color.FromArgb(243, 239, 226);
             txtBrush2 = new SolidBrush(clr);
             // Pre-fills the left column from y 140 to 1140 so gaps between rows show the same
@@ -229,7 +229,7 @@ namespace DrawChartDLL.WxysfxDLL
                     //临床相关文字
                     clr = Color.FromArgb(206, 222, 160);
                     txtBrush2 = new SolidBrush(clr);
-                    gra.FillRectangle(txtBrush2, new RectangleF(40, iCurHeight, 740, 20)); ;
+                    gra.FillRectangle(txtBrush2, new RectangleF(40, iCurHeight, 740, 20));
                     gra.DrawString(title, f5, Brushes.Black, 42, iCurHeight + 5);
 
                     titleWidth = 740;
@@ -261,7 +261,7 @@ namespace DrawChartDLL.WxysfxDLL
                     clr = Color.FromArgb(243, 239, 226);
                     txtBrush2 = new SolidBrush(clr);
                     titleWidth = 530;
-                    titleSartX = 260;
+                    titleStartX = 260;
 
                     SizeF s = gra.MeasureString(val, f1, titleWidth, sf4);
                     float v = Convert.ToSingle(Convert.ToDecimal(s.Width) / Convert.ToDecimal(titleWidth));
@@ -271,7 +271,7 @@ namespace DrawChartDLL.WxysfxDLL
                         n += 1;
                     }
                     int ii = Convert.ToInt32(n * s.Height);
-                    RectangleF rect = new RectangleF(titleSartX, titleEnd, titleWidth, ii);
+                    RectangleF rect = new RectangleF(titleStartX, titleEnd, titleWidth, ii);
 
                     s = gra.MeasureString(val, f1, titleWidth, sf4);
                     v = Convert.ToSingle(Convert.ToDecimal(s.Width) / Convert.ToDecimal(titleWidth));
@@ -281,12 +281,12 @@ namespace DrawChartDLL.WxysfxDLL
                         n += 1;
                     }
                     ii = Convert.ToInt32(n * s.Height);
-                    rect = new RectangleF(titleSartX, titleEnd, titleWidth, ii);
+                    rect = new RectangleF(titleStartX, titleEnd, titleWidth, ii);
                     gra.DrawString(val, f1, Brushes.Black, rect, sf4);
                     titleEnd += Convert.ToInt32(rect.Height);
 
                     gra.FillRectangle(txtBrush2, new RectangleF(40, titleStart, 210, titleEnd - titleStart));
-                    int titleMid = titleStart + Convert.ToInt32((titleEnd - titleStart) / 2) - 10;
+                    int titleMid = titleStart + (titleEnd - titleStart) / 2 - 10;
                     RectangleF rf1 = new RectangleF(40, titleMid, 210, titleEnd - titleStart);
                     gra.DrawString(title, f5, Brushes.Black, rf1, sf);
 
@@ -324,7 +324,7 @@ namespace DrawChartDLL.WxysfxDLL
             //输出文字内容
             //输入项######################################################################################################################
             int titleWidth = 0;
-            int titleSartX = 0;
+            int titleStartX = 0;
             clr = Color.FromArgb(243, 239, 226);
             txtBrush2 = new SolidBrush(clr);
             // Starts at row 2, so the first two rows of the table are never drawn here.
@@ -345,7 +345,7 @@ namespace DrawChartDLL.WxysfxDLL
                 clr = Color.FromArgb(243, 239, 226);
                 txtBrush2 = new SolidBrush(clr);
                 titleWidth = 530;
-                titleSartX = 260;
+                titleStartX = 260;
 
                 SizeF s = gra.MeasureString(val, f7, titleWidth, sf4);
                 float v = Convert.ToSingle(Convert.ToDecimal(s.Width) / Convert.ToDecimal(titleWidth));
@@ -355,7 +355,7 @@ namespace DrawChartDLL.WxysfxDLL
                     n += 1;
                 }
                 int ii = Convert.ToInt32(n * s.Height);
-                RectangleF rect = new RectangleF(titleSartX, titleEnd, titleWidth, ii);
+                RectangleF rect = new RectangleF(titleStartX, titleEnd, titleWidth, ii);
 
                 s = gra.MeasureString(val, f7, titleWidth, sf4);
                 v = Convert.ToSingle(Convert.ToDecimal(s.Width) / Convert.ToDecimal(titleWidth));
@@ -365,12 +365,12 @@ namespace DrawChartDLL.WxysfxDLL
                     n += 1;
                 }
                 ii = Convert.ToInt32(n * s.Height);
-                rect = new RectangleF(titleSartX, titleEnd, titleWidth, ii);
+                rect = new RectangleF(titleStartX, titleEnd, titleWidth, ii);
                 gra.DrawString(val, f7, Brushes.Black, rect, sf4);
                 titleEnd += Convert.ToInt32(rect.Height);
 
                 gra.FillRectangle(txtBrush2, new RectangleF(40, titleStart - 4, 210, titleEnd - titleStart));
-                int titleMid = titleStart + Convert.ToInt32((titleEnd - titleStart) / 2) - 10;
+                int titleMid = titleStart + (titleEnd - titleStart) / 2 - 10;
                 RectangleF rf1 = new RectangleF(40, titleMid, 210, titleEnd - titleStart);
                 gra.DrawString(title, f5, Brushes.Black, rf1, sf);
 
