@@ -2,7 +2,6 @@ using System;
 
 using System.Drawing;
 using System.Windows.Forms;
-using DrawChartDLL.PublicMethod;
 namespace DrawChartDLL
 {
     /// <summary>
@@ -411,7 +410,6 @@ namespace DrawChartDLL
             // placed at a computed x.
             RectangleF rectf = new RectangleF(x, 1075, 765, 30);
             gra.DrawLine(blackpen, x, 1070, 780 , 1070);
-            int middleWidth = PublicManager.Center(x, 765, "个人评估防治报告");
             gra.DrawString(center, ft, sbBlack, x, 1075);
             gra.DrawString("个人评估防治报告", ft, sbBlack, rectf, sf);
             // The page number is built from the arguments without any check, so index and count
@@ -424,9 +422,7 @@ namespace DrawChartDLL
 
             int addressTop = 1090;
             RectangleF rectf2 = new RectangleF(x, addressTop, 765, 30);
-            int telWidth = PublicManager.Center(x, 765, "热线电话:" + tel);
             gra.DrawString("地址:  "+address, ft, sbBlack, x, addressTop);
-            int telWidth2 = PublicManager.Center(200, 700, "热线电话:" + tel);
             gra.DrawString("热线电话:" + tel, ft, sbBlack, rectf2, sf);
             gra.DrawString("版权所有违者必究", ft, sbBlack, 667, addressTop);
         }
@@ -454,7 +450,6 @@ namespace DrawChartDLL
             sf.Alignment = StringAlignment.Center;
             RectangleF rectf = new RectangleF(x, 1075, 765, 30);
             gra.DrawLine(blackpen,x, 1070, 780 , 1070);
-            int middleWidth = PublicManager.Center(x, 765, "个人评估防治报告");
             gra.DrawString(center, ft, sbBlack, x, 1075);
             gra.DrawString("个人评估防治报告", ft, sbBlack, rectf, sf);
             gra.DrawString("第" + index + "页 共" + count + "页", ft, sbBlack, 540, 1075);
@@ -463,9 +458,7 @@ namespace DrawChartDLL
 
             int addressTop = 1090;
             RectangleF rectf2 = new RectangleF(x, addressTop, 765, 30);
-            int telWidth = PublicManager.Center(x, 765, "热线电话:" + tel);
             gra.DrawString("地址:  "+address, ft, sbBlack, x, addressTop);
-            int telWidth2 = PublicManager.Center(200, 700, "热线电话:" + tel);
             gra.DrawString("热线电话:" + tel, ft, sbBlack, rectf2, sf);
             gra.DrawString("版权所有违者必究", ft, sbBlack, 667, addressTop);
         }
@@ -494,7 +487,6 @@ namespace DrawChartDLL
             sf.Alignment = StringAlignment.Center;
             RectangleF rectf = new RectangleF(x, 1075, 765, 30);
             gra.DrawLine(blackpen, x, 1070, 780 , 1070);
-            int middleWidth = PublicManager.Center(x, 765, "个人评估防治报告");
             gra.DrawString(center, ft, sbBlack, x, 1075);
             gra.DrawString("个人评估防治报告", ft, sbBlack, rectf, sf);
             gra.DrawString("第" + index + "页 共" + count + "页", ft, sbBlack, 540, 1075);
@@ -503,9 +495,7 @@ namespace DrawChartDLL
 
             int addressTop = 1090;
             RectangleF rectf2 = new RectangleF(x, addressTop, 765, 30);
-            int telWidth = PublicManager.Center(x, 765, "热线电话:" + tel);
             gra.DrawString("地址:  "+address, ft, sbBlack, x, addressTop);
-            int telWidth2 = PublicManager.Center(200, 700, "热线电话:" + tel);
             gra.DrawString("热线电话:" + tel, ft, sbBlack, rectf2, sf);
             gra.DrawString("版权所有违者必究", ft, sbBlack, 667, addressTop);
         }
@@ -531,7 +521,6 @@ namespace DrawChartDLL
             sf.Alignment = StringAlignment.Center;
             RectangleF rectf = new RectangleF(x, 1075, 765, 30);
             gra.DrawLine(blackpen, x, 1070, 780 , 1070);
-            int middleWidth = PublicManager.Center(x, 765, "个人评估防治报告");
             gra.DrawString(center, ft, sbBlack, x, 1075);
             gra.DrawString("个人评估防治报告", ft, sbBlack, rectf, sf);
             gra.DrawString("第" + index + "页 共" + count + "页", ft, sbBlack, 540, 1075);
@@ -540,9 +529,7 @@ namespace DrawChartDLL
 
             int addressTop = 1090;
             RectangleF rectf2 = new RectangleF(x, addressTop, 765, 30);
-            int telWidth = PublicManager.Center(x, 765, "热线电话:" + tel);
             gra.DrawString("地址:  "+address, ft, sbBlack, x, addressTop);
-            int telWidth2 = PublicManager.Center(200, 700, "热线电话:" + tel);
             gra.DrawString("热线电话:" + tel, ft, sbBlack, rectf2, sf);
             gra.DrawString("版权所有违者必究", ft, sbBlack, 665, addressTop);
         }
@@ -568,7 +555,6 @@ namespace DrawChartDLL
             sf.Alignment = StringAlignment.Center;
             RectangleF rectf = new RectangleF(x, 1075, 765, 30);
             gra.DrawLine(blackpen, x, 1070, 775, 1070);
-            int middleWidth = PublicManager.Center(x, 765, "个人合理运动处方");
             gra.DrawString(center, ft, sbBlack, x, 1075);
             gra.DrawString("个人合理运动处方", ft, sbBlack, rectf, sf);
             gra.DrawString("第" + index + "页 共" + count + "页", ft, sbBlack, 540, 1075);
@@ -577,9 +563,7 @@ namespace DrawChartDLL
 
             int addressTop = 1090;
             RectangleF rectf2 = new RectangleF(x, addressTop, 765, 30);
-            int telWidth = PublicManager.Center(x, 765, "热线电话:" + tel);
             gra.DrawString("地址:  "+address, ft, sbBlack, x, addressTop);
-            int telWidth2 = PublicManager.Center(200, 700, "热线电话:" + tel);
             gra.DrawString("热线电话:" + tel, ft, sbBlack, rectf2, sf);
             gra.DrawString("版权所有违者必究", ft, sbBlack, 662, addressTop);
         }
