@@ -131,7 +131,6 @@ namespace DrawChartDLL
             int x = 40;   //逐行打印，每打印一格表格的左上角的位置
 
             SolidBrush sbJtLine = new SolidBrush(Color.LightYellow);//浅绿
-            Font TheFont8 = new Font("宋体", 8.5F);//可变字体
 
             // Captures the starting y before the loop moves the height field, so the column lines
             // below run from the top of the table to its final bottom.
@@ -945,9 +944,6 @@ namespace DrawChartDLL
             int grdY = h;
             int x = 40;
             Font titleFont = new Font("黑体", 11F, FontStyle.Bold);//可变字体
-            Font subTitleFont = new Font("黑体", 10F, FontStyle.Bold);//可变字体
-            SolidBrush biaoxiao = new SolidBrush(Color.SkyBlue);//天蓝色
-            Pen TempPen = new Pen(grdLineColor, 0.4f);
 
             gra.DrawImage(tit1, 40, grdY, 35, 25);
             // The images overlap; tit2 is drawn after tit3 so the title tab is on top.
@@ -1005,8 +1001,6 @@ namespace DrawChartDLL
             Color c1 = Color.FromArgb(250, 248, 241);
             SolidBrush lveluSB = new SolidBrush(c1);//浅绿
 
-            Font TheFont85 = new Font("黑体", 8.5F);//可变字体
-            Pen SPen = new Pen(Brushes.Black);  //黑色笔绘制边框
             int grdY = height;   //grd纵坐标
             int grdHegt = 0;     //grd纵向每格高度
             if (illInfoTb != null)

@@ -686,7 +686,6 @@ namespace DrawChartDLL
             SolidBrush sb = new SolidBrush(Color.Purple);
             SolidBrush red = new SolidBrush(Color.Red);
             Pen pen = new Pen(Color.Black, 1.0f);
-            Pen redPen = new Pen(Color.Red, 1.0f);
 
             string strPopleTag = "0";
             string strLxbsTag = "0";

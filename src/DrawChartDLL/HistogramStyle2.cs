@@ -534,7 +534,6 @@ namespace DrawChartDLL
         public void DrawValue(int grdHeight, string PageName, DataTable resultInfoTb)
         {
             Font f1 = new Font("楷体", 10f, FontStyle.Bold);
-            Font f2 = new Font("楷体", 8f);
 
             // The three heading images are placed at the y given by height, not at grdHeight, so
             // setDrawHistogramParameter has to set height first.
@@ -549,8 +548,6 @@ namespace DrawChartDLL
 
             SolidBrush b1 = new SolidBrush(Color.Purple);
             SolidBrush b2 = new SolidBrush(Color.Red);
-            Pen pen1 = new Pen(Color.Black, 1f);
-            Pen pen2 = new Pen(Color.Red, 1f);
 
             string youValueStr = "0"; string multipleStr = "0"; string lxValueStr = "0"; string currentRateStr = "0";
             // With a null table all four numbers stay at "0". The text is still drawn, and the
@@ -1188,7 +1185,6 @@ namespace DrawChartDLL
             Pen p2 = new Pen(Color.Black, 1f);
             Color tempColor = Color.FromArgb(177, 186, 142);
             Pen p3 = new Pen(tempColor, 1f);
-            Pen pensq = new Pen(Color.Black);
 
             // These widths must match xLength in DrawRight2 and DrawRightByIsNull, or the grid
             // lines will not meet the frame.

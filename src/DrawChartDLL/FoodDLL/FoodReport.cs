@@ -373,7 +373,6 @@ namespace DrawChartDLL.FoodDLL
             }
 
             Font ft = new Font("宋体", 10);
-            Font ftHot = new Font("斜体", 8, FontStyle.Italic);
             SolidBrush sb = new SolidBrush(Color.Black);
             Pen pen = new Pen(Color.Black);
             StringFormat sf = new StringFormat();
@@ -402,7 +401,6 @@ namespace DrawChartDLL.FoodDLL
 
             //第二行
             gra.DrawString("地址:  " + strZYGWCITY, ft, sb, x, 1095);
-            int x2 = PublicMethod.PublicManager.Center(200, 700, "热线电话:" + strTel);
 
             gra.DrawString("热线电话:" + strTel, ft, sb, rect2, sf);
             gra.DrawString("版权所有违者必究", ft, sb, 652, 1095);

@@ -951,9 +951,8 @@ namespace DrawChartDLL.WordDLL
                         System.IO.File.Delete(p_fileName);
                         re_Value = true;
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        string a = ex.Message;
                     }
                 }
                 else
